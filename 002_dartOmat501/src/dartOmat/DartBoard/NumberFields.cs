@@ -1,0 +1,33 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace dartOmat.DartBoard
+{
+    class NumberFields : DartBoardFields
+    {
+        public NumberFields(Graphics graphics, int width, int height)
+            : base(graphics, width, height)
+        {
+        }
+
+        protected override void InternalPaint()
+        {
+            // Draws the 20 board numbers, one per 18 degree segment, starting at the top (-90
+            // degrees) and going clockwise.
+            for (int i = 0; i < 20; i++)
+            {
+                string content = positionAllocationList[i].ToString();
+                int contentOffset = 1;
+                int contentWidth = width - 5 - 8;
+                RectangleF rect = new RectangleF(
+                contentOffset, contentOffset,
+                contentWidth, contentWidth);
+                GraphicsPath path = new GraphicsPath();
+                // Angle = numbers position
+                path.AddArc(rect, -90 + 18 * i, width);
+                graphics.DrawString(content, new Font("Arial", 8),
+                    new SolidBrush(Color.Black), path.PathPoints[0]);
+            }
+        }
+    }
+}
