@@ -577,7 +577,7 @@ public class FormDartMat : Form
     {
         try
         {
-            activeGame.PlayerAdministration.SetCheckOutModus(checkOutTipToolStripMenuItem.Checked);
+            activeGame.PlayerAdministration.SetCheckOutModus(masterOutToolStripMenuItem.Checked);
         }
         catch (Exception exc)
         {

@@ -77,7 +77,7 @@ namespace dartOmat.DartBoard
 
                 // Numbers are only drawn; their geometry is not kept, so they never take part in
                 // hit testing.
-                if (FormDartMat.DISPLAY_FIELD_NUMBERS)
+                if (FormDartMat.DISPLAY_FIELD_NUMBERS || dartOmat501.Logic.BaseSettings.Go().DisplayNumbers)
                 {
                     DartBoardFields.Paint(new NumberFields(e.Graphics, ((Control)sender).Width, ((Control)sender).Height));
                 }

@@ -24,7 +24,7 @@ namespace dartOmat.DartBoard
                 contentWidth, contentWidth);
                 GraphicsPath path = new GraphicsPath();
                 // Angle = numbers position
-                path.AddArc(rect, -90 + 18 * i, width);
+                path.AddArc(rect, -90 + 18 * i, ARC_WIDTH);
                 graphics.DrawString(content, new Font("Arial", 8),
                     new SolidBrush(Color.Black), path.PathPoints[0]);
             }

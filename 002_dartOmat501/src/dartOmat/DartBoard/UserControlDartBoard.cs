@@ -26,6 +26,21 @@ namespace dartOmat.DartBoard
             set { specialFieldSelectLogic = value; }
         }
 
+        /// <summary>
+        /// The strip with the three dart boxes and the Reset/Ready links above the board. dartOmat501
+        /// turns it off; its main board shows the darts itself.
+        /// </summary>
+        private bool showEntryFields = true;
+        public bool ShowEntryFields
+        {
+            get { return showEntryFields; }
+            set
+            {
+                showEntryFields = value;
+                panelEntryFields.Visible = value;
+            }
+        }
+
         private int activeTextBox;
         private TextBox[] textBoxValues;
 
@@ -36,6 +51,24 @@ namespace dartOmat.DartBoard
             // panelDartBoard exists only after InitializeComponent has run, so this call must come
             // second.
             this.dartBoardFactory.InitializeOnPaint(panelDartBoard);
+            this.textBoxValues = new TextBox[] { textBoxFirst, textBoxSecond, textBoxThird };
+            this.OnEventHandlerNumberSelected += new EventHandlerNumberSelected(UserControlDartBoard_OnEventHandlerNumberSelected);
+        }
+
+        /// <summary>
+        /// Writes each reported number into the active box and moves on to the next box.
+        /// </summary>
+        private void UserControlDartBoard_OnEventHandlerNumberSelected(string number)
+        {
+            this.textBoxValues[this.activeTextBox].Text = number;
+            if (this.specialFieldSelectLogic)
+            {
+                NextUnFilledTextBox();
+            }
+            else
+            {
+                SelectNextOrReady();
+            }
         }
 
         
@@ -175,6 +208,13 @@ namespace dartOmat.DartBoard
         public int LeftDarts()
         {
             int leftDarts = 0;
+            foreach (TextBox tb in textBoxValues)
+            {
+                if (tb.Text.Equals("-"))
+                {
+                    leftDarts++;
+                }
+            }
             return leftDarts;
         }
 
@@ -286,6 +326,10 @@ namespace dartOmat.DartBoard
         public void SetzeListViewItemDownCount(ListViewItem listViewItem)
         {
             listViewItem.Tag = "TIP";
+            foreach (string value in GetDartsScores())
+            {
+                SetzeListViewSubItemDownCountWert(value, listViewItem);
+            }
         }
 
         private static void SetzeListViewSubItemDownCountWert(String text, ListViewItem listViewItem)
@@ -320,6 +364,7 @@ namespace dartOmat.DartBoard
 
         private void linkLabelReady_Click(object sender, EventArgs e)
         {
+            ((FormDartMat)this.ParentForm).StartReady();
         }
 
         private void readyToolStripMenuItem_Click(object sender, EventArgs e)
@@ -357,7 +402,8 @@ namespace dartOmat.DartBoard
         private void panelDartBoard_DoubleClick(object sender, EventArgs e)
         {
             // Double-clicks are passed on only while the chalker board entry edit mode is off.
-            if (!MainController.Go().ChalkerBoardEntryEditModeOn)
+            // dart-O-mat 07 has no MainController.
+            if (MainController.Go() == null || !MainController.Go().ChalkerBoardEntryEditModeOn)
             {
                 this.OnDoubleClick(e);
             }
@@ -374,7 +420,7 @@ namespace dartOmat.DartBoard
 
         private void panelDartBoard_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (!MainController.Go().ChalkerBoardEntryEditModeOn)
+            if (MainController.Go() == null || !MainController.Go().ChalkerBoardEntryEditModeOn)
             {
             this.OnMouseDoubleClick(e);
         }

@@ -50,8 +50,10 @@ namespace dartOmat501.Controls
 
         private void UserControlGameBoard_Resize(object sender, EventArgs e)
         {
-            
-            PlayerController.Go().Resize();
+            // The designer's auto-scaling (Mono) resizes the board before it has a handle and
+            // before the constructor has handed its panels to the controller.
+            if (IsHandleCreated)
+                PlayerController.Go().Resize();
             panelGameOn.Left = panelGameOn.Width / 2 - panelGameOn.Width / 2;
         }
 

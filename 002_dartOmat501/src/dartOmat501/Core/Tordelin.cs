@@ -1,6 +1,5 @@
 using System;
 
-using dartOmat.Miscellaneous;
 using dartOmat501.Logic;
 
 namespace dartOmat501.Core 

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using dartOmat501;
 using dartOmat501.Controls;
+using dartOmat501.Forms;
 using dartOmat501.Player;
 using dartOmat501.Games;
 

@@ -33,8 +33,8 @@ namespace dartOmat501.Player
 			get { return pointsLeft; }
 			set
 			{
-				OnAvarageChanged();
 				pointsLeft = value;
+				OnAvarageChanged();
 			}
 		}
 
@@ -64,8 +64,8 @@ namespace dartOmat501.Player
 				Logic.MainController.Go().DartBoard.Reset();
 			}
 				
-			// The setter raises AvarageChanged before the new value is stored, so handlers reading
-			// PointsLeft still see the old rest.
+			// The setter raises AvarageChanged after the new value is stored, so handlers show the
+			// new rest.
 			PointsLeft -= throwScore;
 			// Record the visit after subtraction so the round stores the new rest; the board is
 			// read again here and may already be cleared by a bust.

@@ -52,6 +52,16 @@ namespace dartOmat501.Player
         };
 
         /// <summary>
+        /// Slots of a segment's hit counts in darts: single, double, triple.
+        /// </summary>
+        private enum HitValue
+        {
+            Single = 0,
+            Double = 1,
+            Triple = 2
+        };
+
+        /// <summary>
         /// Darts of visits where no checkout was missed and the score left was still above 60.
         /// </summary>
         private ArrayList dartSequence = new ArrayList();

@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using dartOmat.DartBoard;
+using dartOmat501.Controls;
+using dartOmat501.Forms;
+using dartOmat501.Logic;
+using dartOmat501.Player;
+using Xunit;
+
+namespace dartOmat.Tests
+{
+    public class ChalkerBoardTests
+    {
+        static void Visit(MainFrame frame, params string[] darts)
+        {
+            UserControlDartBoard board = (UserControlDartBoard)frame.UserControlMainBoard.Controls.Find("userControlDartBoard", true)[0];
+            foreach (string dart in darts)
+                board.SetValue(dart);
+            frame.UserControlMainBoard.Ready();
+        }
+
+        static FormChalkerBoard OpenLiveBoard(MainFrame frame)
+        {
+            Control link = frame.UserControlGameBoard.Controls.Find("linkLabelChalkerBoard", true)[0];
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty });
+            return Application.OpenForms.OfType<FormChalkerBoard>().Single();
+        }
+
+        static UserControlChalkerBoardEntry[] Entries(Form form, int column)
+        {
+            return form.Controls[column].Controls.OfType<UserControlChalkerBoardEntry>().ToArray();
+        }
+
+        static string Shown(Control entry, string label)
+        {
+            return entry.Controls.Find(label, false)[0].Text;
+        }
+
+        [Fact]
+        public void LiveBoardListsVisitsAndAnEditMovesTheLaterRests()
+        {
+            using (MainFrame frame = new MainFrame())
+            {
+                FormChalkerBoard chalkerBoard = OpenLiveBoard(frame);
+                try
+                {
+                    Visit(frame, "T20", "T20", "T20");
+                    Visit(frame, "20", "20", "20");
+                    Visit(frame, "20", "20", "20");
+                    UserControlChalkerBoardEntry[] entries = Entries(chalkerBoard, 0);
+                    Assert.Equal(2, entries.Length);
+                    Assert.Equal(new[] { "180", "T20", "T20", "T20", "321" },
+                        new[] { "labelScore", "linkLabelScore1", "linkLabelScore2", "linkLabelScore3", "labelLeft" }.Select(l => Shown(entries[0], l)));
+
+                    LinkLabel second = (LinkLabel)entries[0].Controls.Find("linkLabelScore2", false)[0];
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(second, new object[] { new LinkLabelLinkClickedEventArgs(second.Links[0]) });
+                    ((UserControlDartBoard)frame.UserControlMainBoard.Controls.Find("userControlDartBoard", true)[0]).SetValue("20");
+
+                    Assert.False(MainController.Go().ChalkerBoardEntryEditModeOn);
+                    Assert.Equal("140", Shown(entries[0], "labelScore"));
+                    Assert.Equal("361", Shown(entries[0], "labelLeft"));
+                    Assert.Equal("301", Shown(entries[1], "labelLeft"));
+                    PlayerStatistic501 player1 = PlayerController.Go().Player1.PlayerStatistic501;
+                    Assert.Equal(301, player1.PointsLeft);
+                    Assert.Equal(new[] { 0, 0, 1, 0, 0, 1, 0 }, player1.PlayerScores501.CurrentRound.Scores);
+                }
+                finally
+                {
+                    chalkerBoard.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void RestBelowZeroZeroesTheVisitAndPassesItsScoreOn()
+        {
+            using (MainFrame frame = new MainFrame())
+            {
+                FormChalkerBoard chalkerBoard = OpenLiveBoard(frame);
+                try
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Visit(frame, "T20", "T20", "T20");
+                        Visit(frame, "20", "20", "20");
+                    }
+                    Visit(frame, "T20", "20", "20");
+                    UserControlChalkerBoardEntry[] entries = Entries(chalkerBoard, 0);
+                    Assert.Equal("41", Shown(entries[2], "labelLeft"));
+
+                    chalkerBoard.RecalculateRest(entries[0], -200);
+
+                    Assert.Equal(new[] { "0", "321" }, new[] { Shown(entries[1], "labelScore"), Shown(entries[1], "labelLeft") });
+                    Assert.Equal(new[] { "100", "221" }, new[] { Shown(entries[2], "labelScore"), Shown(entries[2], "labelLeft") });
+                    PlayerStatistic501 player1 = PlayerController.Go().Player1.PlayerStatistic501;
+                    Assert.Equal(0, player1.PlayerScores501.CurrentRound.ListThrownDarts[2].Score);
+                    Assert.Equal(221, player1.PointsLeft);
+                }
+                finally
+                {
+                    chalkerBoard.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void SavedBoardLoadsIntoAReadOnlyWindow()
+        {
+            using (MainFrame frame = new MainFrame())
+            {
+                Visit(frame, "T20", "T20", "T20");
+                Visit(frame, "20", "20", "T1");
+                ChalkerBoard.Save(frame.ChalkerBoard);
+                FileInfo file = new DirectoryInfo("ChalkerBoard (Save)").GetFiles("*.ChalkerBoard").OrderBy(f => f.LastWriteTime).Last();
+                try
+                {
+                    ChalkerBoard loaded = ChalkerBoard.Load(file.FullName);
+                    using (FormChalkerBoard chalkerBoard = new FormChalkerBoard(ref loaded, true))
+                    {
+                        Assert.Equal(new[] { "Player 1", "Player 2" }, chalkerBoard.Controls.Cast<Control>().Select(c => c.Controls[0].Text));
+                        UserControlChalkerBoardEntry entry = Entries(chalkerBoard, 1).Single();
+                        Assert.Equal(new[] { "43", "20", "20", "T1", "458" },
+                            new[] { "labelScore", "linkLabelScore1", "linkLabelScore2", "linkLabelScore3", "labelLeft" }.Select(l => Shown(entry, l)));
+                        Assert.False(entry.Enabled);
+                    }
+                }
+                finally
+                {
+                    file.Delete();
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using dartOmat.DartBoard;
+using dartOmat501.Forms;
+using dartOmat501.Logic;
+using dartOmat501.Player;
+using Xunit;
+
+namespace dartOmat.Tests
+{
+    public class ExportTests
+    {
+        // Player 1 starts and checks out 141 with his ninth dart; player 2 scores 60 twice.
+        static readonly string[][] NineDarter =
+        {
+            new[] { "T20", "T20", "T20" }, new[] { "20", "20", "20" },
+            new[] { "T20", "T20", "T20" }, new[] { "20", "20", "20" },
+            new[] { "T20", "T19", "D12" },
+        };
+
+        static void PlayLeg(MainFrame frame)
+        {
+            UserControlDartBoard board = (UserControlDartBoard)frame.UserControlMainBoard.Controls.Find("userControlDartBoard", true)[0];
+            foreach (string[] visit in NineDarter)
+            {
+                foreach (string dart in visit)
+                    board.SetValue(dart);
+                frame.UserControlMainBoard.Ready();
+            }
+        }
+
+        /// <summary>
+        /// The workbook and the "Temp (Copies)" folder sit beside the exe; the test runner's exe is
+        /// elsewhere, so they are pointed at a fresh folder holding a copy of the given workbook.
+        /// </summary>
+        static string WorkbookIn(string workbookText)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dartOmat.Tests.export", Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "Mappe_Statistic2.xls");
+            File.WriteAllText(file, workbookText);
+            foreach (string field in new[] { "defaultExcelFileName", "excelFileName" })
+                typeof(ExcelExport).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, file);
+            typeof(ExcelExport).GetField("pfadCopyTemp", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(dir, "Temp (Copies)"));
+            return file;
+        }
+
+        static Excel.Worksheet Sheet(string workbookFile, string name)
+        {
+            foreach (Excel.Worksheet sheet in new Excel.ApplicationClass().Workbooks.Open(workbookFile).Worksheets)
+                if (sheet.Name == name)
+                    return sheet;
+            throw new ArgumentException(name);
+        }
+
+        static object Cell(Excel.Worksheet sheet, int row, int column)
+        {
+            return ((Excel.Range)sheet.Cells[row, column]).Value2;
+        }
+
+        [Fact]
+        public void FinishedMatchIsExportedIntoTheWorkbookAndANewMatchStarts()
+        {
+            string workbook = WorkbookIn(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mappe_Statistic2.xls")));
+            using (MainFrame frame = new MainFrame())
+            {
+                PlayLeg(frame);
+                Control finishMatch = frame.UserControlGameBoard.Controls.Find("linkLabelNewMatch", true)[0];
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(finishMatch, new object[] { EventArgs.Empty });
+
+                Assert.Single(Directory.GetFiles(Path.Combine(Path.GetDirectoryName(workbook), "Temp (Copies)")));
+                Excel.Worksheet games = Sheet(workbook, "Games");
+                Assert.Equal(new object[] { "Player:Player 1", "141", "9", "3" }, new[] { Cell(games, 4, 1), Cell(games, 4, 3), Cell(games, 4, 4), Cell(games, 4, 5) });
+                Assert.Equal("Player:Player 2", Cell(games, 5, 1));
+                Excel.Worksheet rounds = Sheet(workbook, "Rounds");
+                Assert.Equal(new object[] { "Player:Player 1", "+", "3" }, new[] { Cell(rounds, 1, 1), Cell(rounds, 2, 1), Cell(rounds, 2, 2) });
+                Assert.Equal(new object[] { "Player:Player 2", "-" }, new[] { Cell(rounds, 1, 10), Cell(rounds, 2, 10) });
+                Excel.Worksheet match = Sheet(workbook, "Match");
+                Assert.Equal(new object[] { "Player:Player 1", "Player:Player 2", "180", "60" }, new[] { Cell(match, 1, 3), Cell(match, 1, 4), Cell(match, 2, 3), Cell(match, 2, 4) });
+                Assert.Equal("9", Cell(Sheet(workbook, "Player1"), 3, 1));
+                Assert.Equal("6", Cell(Sheet(workbook, "Player2"), 3, 1));
+                Assert.Equal(501, PlayerController.Go().Player1.PlayerStatistic501.PointsLeft);
+            }
+        }
+
+        [Fact]
+        public void WonLegWritesPlayerGamesAndRoundsToTheLog()
+        {
+            string log = (string)typeof(PlayerLog501).GetMethod("GetFileName", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            long before = File.Exists(log) ? new FileInfo(log).Length : 0;
+            using (MainFrame frame = new MainFrame())
+            {
+                PlayLeg(frame);
+            }
+            string text;
+            using (FileStream stream = File.OpenRead(log))
+            {
+                stream.Seek(before, SeekOrigin.Begin);
+                text = new StreamReader(stream).ReadToEnd();
+            }
+            string nl = Environment.NewLine;
+            Assert.Contains("PLAYER Player 1" + new string('-', 60), text);
+            Assert.Contains(nl + "9\t", text);
+            Assert.Contains(nl + "Player:Player 1\t\t141\t9\t3\t", text);
+            Assert.Contains("Player:Player 1" + nl + "-\t1\t\t" + nl + "-\t2\t2\t141" + nl + "+\t3\t2\t141" + nl, text);
+            Assert.Contains("ROUNDS" + new string('-', 60), text);
+        }
+
+        [Theory]
+        [InlineData("Tom", "Player_Tom")]
+        [InlineData("Eva", "Player_Max")]
+        public void PlayerRowGoesToTheSheetOfAKnownNameElseToTheFirstPlayerSheet(string name, string expectedSheet)
+        {
+            string workbook = WorkbookIn(Excel.Workbook.HEADER + "\n[Player_Max]\n[Player_Tom]\n");
+            ExcelExport501 export = new ExcelExport501();
+            export.Init();
+            export.AddPlayer(name, "row of " + name, !export.SearchPlayerWorksheet(name));
+            export.Close();
+
+            Assert.Equal("row of " + name, Cell(Sheet(workbook, expectedSheet), 3, 1));
+        }
+    }
+}

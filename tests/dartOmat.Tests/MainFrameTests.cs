@@ -1,0 +1,103 @@
+using System.Reflection;
+using System.Windows.Forms;
+using dartOmat.DartBoard;
+using dartOmat501.Forms;
+using dartOmat501.Logic;
+using Xunit;
+
+namespace dartOmat.Tests
+{
+    public class MainFrameTests
+    {
+        static MainFrame NewFrame()
+        {
+            // A disposed frame's players stay in the PlayerController singleton, and the new game
+            // board's first layout would reach them: forget them first.
+            typeof(PlayerController).GetField("playerController", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            return new MainFrame();
+        }
+
+        static UserControlDartBoard Board(MainFrame frame)
+        {
+            return (UserControlDartBoard)frame.UserControlMainBoard.Controls.Find("userControlDartBoard", true)[0];
+        }
+
+        static string Shown(MainFrame frame, string name)
+        {
+            return frame.UserControlMainBoard.Controls.Find(name, true)[0].Text;
+        }
+
+        [Fact]
+        public void VisitOnTheBoardCountsAfterReadyAndShowsTheRest()
+        {
+            using (MainFrame frame = NewFrame())
+            {
+                Assert.Equal("501", Shown(frame, "labelValue"));
+                foreach (string dart in new[] { "T20", "T20", "T19" })
+                    Board(frame).SetValue(dart);
+                frame.UserControlMainBoard.Ready();
+
+                Assert.Equal(324, PlayerController.Go().Player1.PlayerStatistic501.PointsLeft);
+                // Player 2 is up: the boxes are empty and his rest is shown.
+                Assert.Equal(new[] { "-", "-", "-" }, frame.UserControlMainBoard.GetDartsScores());
+                foreach (string dart in new[] { "20", "1", "5" })
+                    Board(frame).SetValue(dart);
+                frame.UserControlMainBoard.Ready();
+                Assert.Equal("324", Shown(frame, "labelValue"));
+            }
+        }
+
+        [Theory]
+        [InlineData(new[] { "T20", "5", "D16" }, new[] { "T20", "5", "D16" })]
+        [InlineData(new[] { "D20" }, new[] { "D20", "-", "-" })]
+        public void GetDartsScoresKeepsTheOrderThrown(string[] darts, string[] expected)
+        {
+            using (MainFrame frame = NewFrame())
+            {
+                foreach (string dart in darts)
+                    Board(frame).SetValue(dart);
+                Assert.Equal(expected, frame.UserControlMainBoard.GetDartsScores());
+            }
+        }
+
+        [Fact]
+        public void NumberGoesToTheChalkerBoardWhileAnEntryIsEdited()
+        {
+            using (MainFrame frame = NewFrame())
+            {
+                string received = null;
+                frame.ChalkerBoard.ValueChangedEvent += value => received = value;
+                MainController.Go().ChalkerBoardEntryEditModeOn = true;
+                try
+                {
+                    Board(frame).SetValue("D10");
+                }
+                finally
+                {
+                    MainController.Go().ChalkerBoardEntryEditModeOn = false;
+                }
+                Assert.Equal("D10", received);
+                Assert.Equal(new[] { "-", "-", "-" }, frame.UserControlMainBoard.GetDartsScores());
+            }
+        }
+
+        [Fact]
+        public void MasterOutItemSetsBaseSettingsAndTheGameText()
+        {
+            using (MainFrame frame = NewFrame())
+            {
+                ToolStripMenuItem settings = (ToolStripMenuItem)frame.MainMenuStrip.Items["settingsToolStripMenuItem"];
+                try
+                {
+                    settings.DropDownItems["masterOutToolStripMenuItem"].PerformClick();
+                    Assert.False(BaseSettings.Go().MasterOut);
+                    Assert.Equal("501 Double-Out", frame.UserControlGameBoard.Controls.Find("radioButton501", true)[0].Text);
+                }
+                finally
+                {
+                    BaseSettings.Go().MasterOut = true;
+                }
+            }
+        }
+    }
+}
