@@ -780,9 +780,11 @@ public class FormDartMat : Form
     private void displayFieldNumbersToolStripMenuItem_Click(object sender, EventArgs e)
     {
         // Static, so the setting is shared by every instance. Refresh repaints the form and its
-        // child controls.
+        // child controls; under Mono it does not reach the board's inner panel, so that is
+        // invalidated too.
         dartOmat.FormDartMat.DISPLAY_FIELD_NUMBERS = displayFieldNumbersToolStripMenuItem.Checked;
         this.Refresh();
+        this.userControlDartBoard1.DartBoardPanelInvalidate();
     }
     private void exportToFileToolStripMenuItem_Click(object sender, EventArgs e)
     {

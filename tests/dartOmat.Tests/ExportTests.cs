@@ -102,10 +102,12 @@ namespace dartOmat.Tests
             }
             string nl = Environment.NewLine;
             Assert.Contains("PLAYER Player 1" + new string('-', 60), text);
-            Assert.Contains(nl + "9\t", text);
+            // Darts, 3-dart average, check-out percentage, tries, check-outs.
+            Assert.Contains(nl + "9\t167\t100\t1\t1\t", text);
             Assert.Contains(nl + "Player:Player 1\t\t141\t9\t3\t", text);
-            Assert.Contains("Player:Player 1" + nl + "-\t1\t\t" + nl + "-\t2\t2\t141" + nl + "+\t3\t2\t141" + nl, text);
-            Assert.Contains("ROUNDS" + new string('-', 60), text);
+            // A row per leg: won, take-ups, first check-out chance (take-up, rest).
+            Assert.Contains("Player:Player 1" + nl + "+\t3\t2\t141" + nl, text);
+            Assert.Contains("Player:Player 2" + nl + "-\t2\t\t" + nl, text);
         }
 
         [Theory]

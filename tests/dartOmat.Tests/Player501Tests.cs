@@ -20,10 +20,10 @@ namespace dartOmat.Tests
 
         public void Dispose()
         {
-            frame.Dispose();
             BaseSettings.Go().MasterOut = true;
             BaseSettings.Go().TwoPlayer = true;
             BaseSettings.Go().SetMode = false;
+            frame.Dispose();
         }
 
         void Visit(params string[] darts)

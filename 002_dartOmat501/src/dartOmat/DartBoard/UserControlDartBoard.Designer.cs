@@ -86,7 +86,7 @@ namespace dartOmat.DartBoard
             // 
             // textBoxFirst
             // 
-            this.textBoxFirst.Location = new System.Drawing.Point(20, 10);
+            this.textBoxFirst.Location = new System.Drawing.Point(14, 10);
             this.textBoxFirst.Name = "textBoxFirst";
             this.textBoxFirst.Size = new System.Drawing.Size(50, 20);
             this.textBoxFirst.TabIndex = 0;
@@ -97,7 +97,7 @@ namespace dartOmat.DartBoard
             // 
             // textBoxSecond
             // 
-            this.textBoxSecond.Location = new System.Drawing.Point(76, 10);
+            this.textBoxSecond.Location = new System.Drawing.Point(68, 10);
             this.textBoxSecond.Name = "textBoxSecond";
             this.textBoxSecond.Size = new System.Drawing.Size(50, 20);
             this.textBoxSecond.TabIndex = 1;
@@ -108,7 +108,7 @@ namespace dartOmat.DartBoard
             // 
             // textBoxThird
             // 
-            this.textBoxThird.Location = new System.Drawing.Point(132, 10);
+            this.textBoxThird.Location = new System.Drawing.Point(122, 10);
             this.textBoxThird.Name = "textBoxThird";
             this.textBoxThird.Size = new System.Drawing.Size(50, 20);
             this.textBoxThird.TabIndex = 2;
@@ -120,7 +120,7 @@ namespace dartOmat.DartBoard
             // linkLabelReset
             // 
             this.linkLabelReset.AutoSize = true;
-            this.linkLabelReset.Location = new System.Drawing.Point(196, 13);
+            this.linkLabelReset.Location = new System.Drawing.Point(182, 13);
             this.linkLabelReset.Name = "linkLabelReset";
             this.linkLabelReset.Size = new System.Drawing.Size(35, 13);
             this.linkLabelReset.TabIndex = 3;
@@ -131,7 +131,7 @@ namespace dartOmat.DartBoard
             // linkLabelReady
             // 
             this.linkLabelReady.AutoSize = true;
-            this.linkLabelReady.Location = new System.Drawing.Point(250, 13);
+            this.linkLabelReady.Location = new System.Drawing.Point(234, 13);
             this.linkLabelReady.Name = "linkLabelReady";
             this.linkLabelReady.Size = new System.Drawing.Size(38, 13);
             this.linkLabelReady.TabIndex = 4;

@@ -41,6 +41,8 @@ namespace dartOmat501.Controls
                 ((UserControlPlayer501)panelPlayer2.Controls[0]).CheckRoboterName();
                 ((UserControlPlayer501)panelPlayer1.Controls[0]).SetRoboterName();
             }
+            // The reset's new game began before the robot had its name: its turn may be now.
+            Roboter.Go().TurnPassed();
         }
 
         public void GameSettingsInit()
@@ -50,9 +52,9 @@ namespace dartOmat501.Controls
 
         private void UserControlGameBoard_Resize(object sender, EventArgs e)
         {
-            // The designer's auto-scaling (Mono) resizes the board before it has a handle and
-            // before the constructor has handed its panels to the controller.
-            if (IsHandleCreated)
+            // The designer's auto-scaling (Mono) resizes the board before the constructor has
+            // handed its panels to the controller.
+            if (PlayerController.Go() != null)
                 PlayerController.Go().Resize();
             panelGameOn.Left = panelGameOn.Width / 2 - panelGameOn.Width / 2;
         }
@@ -141,6 +143,8 @@ namespace dartOmat501.Controls
         {
             try
             {
+                // The reset ends robot mode; the robot's activation names it again afterwards.
+                BaseSettings.Go().RoboterMode = false;
                 MainController.Go().PlayerSets = new PlayerSets();
                 MainController.Go().ActiveGame = new Game501DC();
                 PlayerLog501.ClearLogs();

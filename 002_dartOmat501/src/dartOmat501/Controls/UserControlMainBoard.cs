@@ -49,6 +49,9 @@ namespace dartOmat501.Controls
         public void Reset()
         {
             this.panelNumberDisplay.Reset();
+            // After a visit another player may be active: in hit-test mode his hits are drawn.
+            if (BaseSettings.Go().HitTestMode)
+                this.panelDartBoard.Invalidate();
         }
 
         public void SetValue(string value)

@@ -30,7 +30,7 @@ namespace dartOmat501.Forms
         {
             this.components = new System.ComponentModel.Container();
             this.progressBarSteps = new System.Windows.Forms.ProgressBar();
-            this.textBoxInfo = new System.Windows.Forms.TextBox();
+            this.listBoxInfo = new System.Windows.Forms.ListBox();
             this.buttonClose = new System.Windows.Forms.Button();
             this.timerClose = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
@@ -43,17 +43,16 @@ namespace dartOmat501.Forms
             this.progressBarSteps.Step = 1;
             this.progressBarSteps.TabIndex = 0;
             // 
-            // textBoxInfo
+            // listBoxInfo
             // 
-            this.textBoxInfo.BackColor = System.Drawing.SystemColors.Info;
-            this.textBoxInfo.Location = new System.Drawing.Point(12, 36);
-            this.textBoxInfo.Multiline = true;
-            this.textBoxInfo.Name = "textBoxInfo";
-            this.textBoxInfo.ReadOnly = true;
-            this.textBoxInfo.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.textBoxInfo.Size = new System.Drawing.Size(476, 210);
-            this.textBoxInfo.TabIndex = 1;
-            this.textBoxInfo.WordWrap = false;
+            this.listBoxInfo.BackColor = System.Drawing.SystemColors.Info;
+            this.listBoxInfo.HorizontalScrollbar = true;
+            this.listBoxInfo.IntegralHeight = false;
+            this.listBoxInfo.Location = new System.Drawing.Point(12, 36);
+            this.listBoxInfo.Name = "listBoxInfo";
+            this.listBoxInfo.SelectionMode = System.Windows.Forms.SelectionMode.None;
+            this.listBoxInfo.Size = new System.Drawing.Size(476, 210);
+            this.listBoxInfo.TabIndex = 1;
             // 
             // buttonClose
             // 
@@ -78,7 +77,7 @@ namespace dartOmat501.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(500, 290);
             this.Controls.Add(this.buttonClose);
-            this.Controls.Add(this.textBoxInfo);
+            this.Controls.Add(this.listBoxInfo);
             this.Controls.Add(this.progressBarSteps);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.MaximizeBox = false;
@@ -96,7 +95,7 @@ namespace dartOmat501.Forms
         #endregion
 
         private System.Windows.Forms.ProgressBar progressBarSteps;
-        private System.Windows.Forms.TextBox textBoxInfo;
+        private System.Windows.Forms.ListBox listBoxInfo;
         private System.Windows.Forms.Button buttonClose;
         private System.Windows.Forms.Timer timerClose;
     }

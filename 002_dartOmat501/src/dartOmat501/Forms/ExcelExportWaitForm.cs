@@ -21,9 +21,9 @@ namespace dartOmat501.Forms
 
         public void AddInfo(string info)
         {
-            if (textBoxInfo.TextLength > 0)
-                textBoxInfo.AppendText(Environment.NewLine);
-            textBoxInfo.AppendText(info);
+            foreach (string line in info.Split(new string[] { Environment.NewLine }, StringSplitOptions.None))
+                listBoxInfo.Items.Add(line);
+            listBoxInfo.TopIndex = listBoxInfo.Items.Count - 1;
             if (progressBarSteps.Value < progressBarSteps.Maximum)
                 progressBarSteps.PerformStep();
             // Der Export läuft im GUI-Thread, daher hier neu zeichnen.

@@ -14,6 +14,8 @@ namespace dartOmat501.Logic
 
         Panel panelPlayer1;
         Panel panelPlayer2;
+        UserControlPlayer501 player1;
+        UserControlPlayer501 player2;
         List<UserControlPlayer> players = new List<UserControlPlayer>();
         int activePlayer;
         int legStarter;
@@ -22,6 +24,8 @@ namespace dartOmat501.Logic
         {
             this.panelPlayer1 = panelPlayer1;
             this.panelPlayer2 = panelPlayer2;
+            this.player1 = (UserControlPlayer501)panelPlayer1.Controls[0];
+            this.player2 = (UserControlPlayer501)panelPlayer2.Controls[0];
         }
 
         public static void Init(Panel panelPlayer1, Panel panelPlayer2)
@@ -36,12 +40,12 @@ namespace dartOmat501.Logic
 
         public UserControlPlayer501 Player1
         {
-            get { return (UserControlPlayer501)panelPlayer1.Controls[0]; }
+            get { return player1; }
         }
 
         public UserControlPlayer501 Player2
         {
-            get { return (UserControlPlayer501)panelPlayer2.Controls[0]; }
+            get { return player2; }
         }
 
         public UserControlPlayer501 ActivePlayer
@@ -81,6 +85,8 @@ namespace dartOmat501.Logic
             {
                 players[i].SetActive(i == activePlayer);
             }
+            // Ist jetzt R2-D2 dran, wirft er seine Aufnahme.
+            Roboter.Go().TurnPassed();
         }
 
         // Eine Aufnahme ist fertig (UserControlMainBoard.Ready)
@@ -151,12 +157,8 @@ namespace dartOmat501.Logic
         public void Resize()
         {
             panelPlayer2.Visible = BaseSettings.Go().TwoPlayer;
-            foreach (Panel panel in new Panel[] { panelPlayer1, panelPlayer2 })
-            {
-                Control player = panel.Controls[0];
-                player.Left = (panel.Width - player.Width) / 2;
-                player.Top = (panel.Height - player.Height) / 2;
-            }
+            player1.Bounds = panelPlayer1.ClientRectangle;
+            player2.Bounds = panelPlayer2.ClientRectangle;
         }
 
         public UserControlPlayer501 FindPlayerController(PlayerStatistic501 playerStatistic501)

@@ -56,10 +56,9 @@ namespace dartOmat501.Player {
                 string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dartOmat501.log.txt");
                 try {
                     string folder = Path.Combine(Path.GetTempPath(), "dartOmat501");
-                    // Date and time follow the current culture; ':' is replaced because it is not
-                    // allowed in Windows file names, while other separators are kept as the
-                    // culture gives them.
-                    string filename = DateTime.Now.ToShortDateString() + "#" + DateTime.Now.ToShortTimeString().Replace(":", "-") + ".log.txt";
+                    // Date and time follow the current culture; '/' and ':' are replaced because
+                    // they are not allowed in file names.
+                    string filename = DateTime.Now.ToShortDateString().Replace("/", "-") + "#" + DateTime.Now.ToShortTimeString().Replace(":", "-") + ".log.txt";
                     if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
                     path = Path.Combine(folder, filename);
                 }
