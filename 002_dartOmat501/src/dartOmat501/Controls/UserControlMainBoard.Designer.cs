@@ -90,9 +90,9 @@ namespace dartOmat501.Controls
             this.labelValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.labelValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelValue.ForeColor = System.Drawing.Color.DarkRed;
-            this.labelValue.Location = new System.Drawing.Point(287, 6);
+            this.labelValue.Location = new System.Drawing.Point(317, 6);
             this.labelValue.Name = "labelValue";
-            this.labelValue.Size = new System.Drawing.Size(120, 42);
+            this.labelValue.Size = new System.Drawing.Size(90, 42);
             this.labelValue.TabIndex = 3;
             this.labelValue.Text = "501";
             this.labelValue.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

@@ -146,7 +146,7 @@ namespace dartOmat501.Forms
             this.Controls.Add(this.userControlGameBoard);
             this.Controls.Add(this.menuStripMain);
             this.MainMenuStrip = this.menuStripMain;
-            this.MinimumSize = new System.Drawing.Size(760, 666);
+            this.MinimumSize = new System.Drawing.Size(860, 670);
             this.Name = "MainFrame";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "dartOmat501";
