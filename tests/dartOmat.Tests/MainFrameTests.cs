@@ -56,7 +56,10 @@ namespace dartOmat.Tests
             {
                 foreach (string dart in darts)
                     Board(frame).SetValue(dart);
-                Assert.Equal(expected, frame.UserControlMainBoard.GetDartsScores());
+                string[] shown = frame.UserControlMainBoard.GetDartsScores();
+                // The third dart starts the display's ready timer, which outlives the frame.
+                frame.UserControlMainBoard.Reset();
+                Assert.Equal(expected, shown);
             }
         }
 
