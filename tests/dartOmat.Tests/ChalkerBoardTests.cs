@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using dartOmat.DartBoard;
 using dartOmat501.Controls;
 using dartOmat501.Forms;
 using dartOmat501.Logic;
@@ -14,18 +13,10 @@ namespace dartOmat.Tests
 {
     public class ChalkerBoardTests
     {
-        static void Visit(MainFrame frame, params string[] darts)
-        {
-            UserControlDartBoard board = (UserControlDartBoard)frame.UserControlMainBoard.Controls.Find("userControlDartBoard", true)[0];
-            foreach (string dart in darts)
-                board.SetValue(dart);
-            frame.UserControlMainBoard.Ready();
-        }
-
         static FormChalkerBoard OpenLiveBoard(MainFrame frame)
         {
             Control link = frame.UserControlGameBoard.Controls.Find("linkLabelChalkerBoard", true)[0];
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty });
+            Drive.Click(link);
             return Application.OpenForms.OfType<FormChalkerBoard>().Single();
         }
 
@@ -47,9 +38,9 @@ namespace dartOmat.Tests
                 FormChalkerBoard chalkerBoard = OpenLiveBoard(frame);
                 try
                 {
-                    Visit(frame, "T20", "T20", "T20");
-                    Visit(frame, "20", "20", "20");
-                    Visit(frame, "20", "20", "20");
+                    Drive.Visit(frame, "T20", "T20", "T20");
+                    Drive.Visit(frame, "20", "20", "20");
+                    Drive.Visit(frame, "20", "20", "20");
                     UserControlChalkerBoardEntry[] entries = Entries(chalkerBoard, 0);
                     Assert.Equal(2, entries.Length);
                     Assert.Equal(new[] { "180", "T20", "T20", "T20", "321" },
@@ -58,7 +49,7 @@ namespace dartOmat.Tests
                     LinkLabel second = (LinkLabel)entries[0].Controls.Find("linkLabelScore2", false)[0];
                     typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(second, new object[] { new LinkLabelLinkClickedEventArgs(second.Links[0]) });
-                    ((UserControlDartBoard)frame.UserControlMainBoard.Controls.Find("userControlDartBoard", true)[0]).SetValue("20");
+                    Drive.Board(frame).SetValue("20");
 
                     Assert.False(MainController.Go().ChalkerBoardEntryEditModeOn);
                     Assert.Equal("140", Shown(entries[0], "labelScore"));
@@ -85,10 +76,10 @@ namespace dartOmat.Tests
                 {
                     for (int i = 0; i < 2; i++)
                     {
-                        Visit(frame, "T20", "T20", "T20");
-                        Visit(frame, "20", "20", "20");
+                        Drive.Visit(frame, "T20", "T20", "T20");
+                        Drive.Visit(frame, "20", "20", "20");
                     }
-                    Visit(frame, "T20", "20", "20");
+                    Drive.Visit(frame, "T20", "20", "20");
                     UserControlChalkerBoardEntry[] entries = Entries(chalkerBoard, 0);
                     Assert.Equal("41", Shown(entries[2], "labelLeft"));
 
@@ -112,8 +103,8 @@ namespace dartOmat.Tests
         {
             using (MainFrame frame = new MainFrame())
             {
-                Visit(frame, "T20", "T20", "T20");
-                Visit(frame, "20", "20", "T1");
+                Drive.Visit(frame, "T20", "T20", "T20");
+                Drive.Visit(frame, "20", "20", "T1");
                 ChalkerBoard.Save(frame.ChalkerBoard);
                 FileInfo file = new DirectoryInfo("ChalkerBoard (Save)").GetFiles("*.ChalkerBoard").OrderBy(f => f.LastWriteTime).Last();
                 try

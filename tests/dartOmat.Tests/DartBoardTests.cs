@@ -11,7 +11,6 @@ namespace dartOmat.Tests
     public class DartBoardTests
     {
         static readonly MethodInfo onMouseClick = typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
-        static readonly MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
 
         static Control Find(Control parent, string name)
         {
@@ -81,7 +80,7 @@ namespace dartOmat.Tests
         {
             using (UserControlDartBoard board = new UserControlDartBoard())
             {
-                onClick.Invoke(Find(board, "textBoxSecond"), new object[] { EventArgs.Empty });
+                Drive.Click(Find(board, "textBoxSecond"));
                 string[] entered = Enter(board, "D5", "20");
 
                 Assert.Equal("20,D5,-", string.Join(",", entered));
@@ -109,9 +108,9 @@ namespace dartOmat.Tests
         {
             using (FormDartMat form = new FormDartMat())
             {
-                onClick.Invoke(Find(form, "buttonNeueAufnahme"), new object[] { EventArgs.Empty });
+                Drive.Click(Find(form, "buttonNeueAufnahme"));
                 Enter(form.UserControlDartBoard, "1", "1", "1");
-                onClick.Invoke(Find(form, "linkLabelReady"), new object[] { EventArgs.Empty });
+                Drive.Click(Find(form, "linkLabelReady"));
 
                 ListViewItem tip = form.ListViewWay.Items[0];
                 Assert.Equal("Tip,1,1,1", string.Join(",", tip.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using dartOmat.DartBoard;
 using dartOmat501.Forms;
 using dartOmat501.Logic;
 using dartOmat501.Player;
@@ -22,13 +21,8 @@ namespace dartOmat.Tests
 
         static void PlayLeg(MainFrame frame)
         {
-            UserControlDartBoard board = (UserControlDartBoard)frame.UserControlMainBoard.Controls.Find("userControlDartBoard", true)[0];
             foreach (string[] visit in NineDarter)
-            {
-                foreach (string dart in visit)
-                    board.SetValue(dart);
-                frame.UserControlMainBoard.Ready();
-            }
+                Drive.Visit(frame, visit);
         }
 
         /// <summary>
@@ -68,7 +62,7 @@ namespace dartOmat.Tests
             {
                 PlayLeg(frame);
                 Control finishMatch = frame.UserControlGameBoard.Controls.Find("linkLabelNewMatch", true)[0];
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(finishMatch, new object[] { EventArgs.Empty });
+                Drive.Click(finishMatch);
 
                 Assert.Single(Directory.GetFiles(Path.Combine(Path.GetDirectoryName(workbook), "Temp (Copies)")));
                 Excel.Worksheet games = Sheet(workbook, "Games");

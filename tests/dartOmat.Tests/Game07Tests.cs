@@ -161,8 +161,7 @@ namespace dartOmat.Tests
             Assert.Equal("1", form.UserControlPlayer1.LabelTotalCheckOuts.Text);
 
             // "reset game" sets the count back.
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form.UserControlScorerBoard.LinkLabelResetGame, new object[] { EventArgs.Empty });
+            Drive.Click(form.UserControlScorerBoard.LinkLabelResetGame);
             Assert.Equal("0", Find<Label>("labelCount").Text);
         }
 

@@ -1,6 +1,4 @@
-using System.Reflection;
 using System.Windows.Forms;
-using dartOmat.DartBoard;
 using dartOmat501.Forms;
 using dartOmat501.Logic;
 using Xunit;
@@ -9,19 +7,6 @@ namespace dartOmat.Tests
 {
     public class MainFrameTests
     {
-        static MainFrame NewFrame()
-        {
-            // A disposed frame's players stay in the PlayerController singleton, and the new game
-            // board's first layout would reach them: forget them first.
-            typeof(PlayerController).GetField("playerController", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            return new MainFrame();
-        }
-
-        static UserControlDartBoard Board(MainFrame frame)
-        {
-            return (UserControlDartBoard)frame.UserControlMainBoard.Controls.Find("userControlDartBoard", true)[0];
-        }
-
         static string Shown(MainFrame frame, string name)
         {
             return frame.UserControlMainBoard.Controls.Find(name, true)[0].Text;
@@ -30,19 +15,15 @@ namespace dartOmat.Tests
         [Fact]
         public void VisitOnTheBoardCountsAfterReadyAndShowsTheRest()
         {
-            using (MainFrame frame = NewFrame())
+            using (MainFrame frame = new MainFrame())
             {
                 Assert.Equal("501", Shown(frame, "labelValue"));
-                foreach (string dart in new[] { "T20", "T20", "T19" })
-                    Board(frame).SetValue(dart);
-                frame.UserControlMainBoard.Ready();
+                Drive.Visit(frame, "T20", "T20", "T19");
 
                 Assert.Equal(324, PlayerController.Go().Player1.PlayerStatistic501.PointsLeft);
                 // Player 2 is up: the boxes are empty and his rest is shown.
                 Assert.Equal(new[] { "-", "-", "-" }, frame.UserControlMainBoard.GetDartsScores());
-                foreach (string dart in new[] { "20", "1", "5" })
-                    Board(frame).SetValue(dart);
-                frame.UserControlMainBoard.Ready();
+                Drive.Visit(frame, "20", "1", "5");
                 Assert.Equal("324", Shown(frame, "labelValue"));
             }
         }
@@ -52,10 +33,10 @@ namespace dartOmat.Tests
         [InlineData(new[] { "D20" }, new[] { "D20", "-", "-" })]
         public void GetDartsScoresKeepsTheOrderThrown(string[] darts, string[] expected)
         {
-            using (MainFrame frame = NewFrame())
+            using (MainFrame frame = new MainFrame())
             {
                 foreach (string dart in darts)
-                    Board(frame).SetValue(dart);
+                    Drive.Board(frame).SetValue(dart);
                 string[] shown = frame.UserControlMainBoard.GetDartsScores();
                 // The third dart starts the display's ready timer, which outlives the frame.
                 frame.UserControlMainBoard.Reset();
@@ -66,14 +47,14 @@ namespace dartOmat.Tests
         [Fact]
         public void NumberGoesToTheChalkerBoardWhileAnEntryIsEdited()
         {
-            using (MainFrame frame = NewFrame())
+            using (MainFrame frame = new MainFrame())
             {
                 string received = null;
                 frame.ChalkerBoard.ValueChangedEvent += value => received = value;
                 MainController.Go().ChalkerBoardEntryEditModeOn = true;
                 try
                 {
-                    Board(frame).SetValue("D10");
+                    Drive.Board(frame).SetValue("D10");
                 }
                 finally
                 {
@@ -87,7 +68,7 @@ namespace dartOmat.Tests
         [Fact]
         public void MasterOutItemSetsBaseSettingsAndTheGameText()
         {
-            using (MainFrame frame = NewFrame())
+            using (MainFrame frame = new MainFrame())
             {
                 ToolStripMenuItem settings = (ToolStripMenuItem)frame.MainMenuStrip.Items["settingsToolStripMenuItem"];
                 try

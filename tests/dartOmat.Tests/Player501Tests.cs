@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using dartOmat.DartBoard;
 using dartOmat501.Forms;
 using dartOmat501.Logic;
 using dartOmat501.Player;
@@ -28,10 +27,7 @@ namespace dartOmat.Tests
 
         void Visit(params string[] darts)
         {
-            UserControlDartBoard board = (UserControlDartBoard)frame.UserControlMainBoard.Controls.Find("userControlDartBoard", true)[0];
-            foreach (string dart in darts)
-                board.SetValue(dart);
-            frame.UserControlMainBoard.Ready();
+            Drive.Visit(frame, darts);
         }
 
         void Setting(string item, bool value)

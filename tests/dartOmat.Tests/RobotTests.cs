@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using dartOmat.DartBoard;
@@ -16,7 +15,6 @@ namespace dartOmat.Tests
         [Fact]
         public void AfterPlayer1sVisitTheRobotThrowsThreeDartsOnWeiter()
         {
-            typeof(PlayerController).GetField("playerController", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             using (MainFrame frame = new MainFrame())
             using (System.Windows.Forms.Timer weiter = new System.Windows.Forms.Timer { Interval = 100 })
             {
@@ -37,7 +35,7 @@ namespace dartOmat.Tests
                 weiter.Start();
                 try
                 {
-                    UserControlDartBoard board = (UserControlDartBoard)frame.UserControlMainBoard.Controls.Find("userControlDartBoard", true)[0];
+                    UserControlDartBoard board = Drive.Board(frame);
                     foreach (string dart in new[] { "20", "20", "20" })
                         board.SetValue(dart);
                     frame.UserControlMainBoard.Ready();
