@@ -19,11 +19,11 @@ namespace Excel
         }
 
         /// <summary>
-        /// Closes the open workbooks without saving them.
+        /// No program runs behind the stand-in, so there is nothing to end: a workbook is only
+        /// written by its Save.
         /// </summary>
         public void Quit()
         {
-            workbooks.CloseAll();
         }
     }
 }

@@ -36,12 +36,12 @@ namespace Excel
             set { sheet.SetCell(row, column, value == null ? null : Convert.ToString(value)); }
         }
 
+        /// <summary>
+        /// Empties the sheet; the caller clears only whole sheets.
+        /// </summary>
         public void Clear()
         {
-            if (row == 0 && column == 0)
-                sheet.ClearAll();
-            else
-                sheet.SetCell(row, column, null);
+            sheet.ClearAll();
         }
     }
 }

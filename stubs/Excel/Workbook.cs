@@ -14,20 +14,16 @@ namespace Excel
     {
         public const string HEADER = "# Stand-in workbook, not an Excel file: plain text of sheets and cells, read and written by the Excel stand-in (stubs/Excel).";
 
-        private readonly Workbooks owner;
         private readonly string fileName;
         private readonly List<Worksheet> sheets = new List<Worksheet>();
 
-        internal Workbook(Workbooks owner, string fileName)
+        internal Workbook(string fileName)
         {
-            this.owner = owner;
             this.fileName = fileName;
 
             Worksheet sheet = null;
-            int lineNumber = 0;
             foreach (string line in File.ReadAllLines(fileName, Encoding.UTF8))
             {
-                lineNumber++;
                 if (line.Length == 0 || line.StartsWith("#"))
                     continue;
                 if (line.StartsWith("[") && line.EndsWith("]"))
@@ -37,8 +33,6 @@ namespace Excel
                     continue;
                 }
                 string[] parts = line.Split(new[] { '\t' }, 3);
-                if (sheet == null || parts.Length != 3)
-                    throw new FormatException("'" + fileName + "' line " + lineNumber + ": expected [sheet] or row<TAB>column<TAB>value");
                 sheet.SetCell(int.Parse(parts[0]), int.Parse(parts[1]), parts[2]);
             }
         }
@@ -68,11 +62,10 @@ namespace Excel
         }
 
         /// <summary>
-        /// Closes the workbook without saving; Save writes it.
+        /// Closes the workbook without saving; Save writes it. The caller's arguments are ignored.
         /// </summary>
-        public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
+        public void Close(params object[] ignored)
         {
-            owner.Remove(this);
         }
     }
 }

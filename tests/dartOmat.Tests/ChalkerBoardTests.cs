@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using dartOmat501.Controls;
 using dartOmat501.Forms;
@@ -30,6 +29,20 @@ namespace dartOmat.Tests
             return entry.Controls.Find(label, false)[0].Text;
         }
 
+        /// <summary>
+        /// A click on the entry's dart, then the new dart on the board.
+        /// </summary>
+        static void Edit(MainFrame frame, UserControlChalkerBoardEntry entry, string dart, string value)
+        {
+            Drive.ClickLink(entry.Controls.Find(dart, false)[0]);
+            Drive.Board(frame).SetValue(value);
+        }
+
+        static string[] ScoreAndRest(Control entry)
+        {
+            return new[] { Shown(entry, "labelScore"), Shown(entry, "labelLeft") };
+        }
+
         [Fact]
         public void LiveBoardListsVisitsAndAnEditMovesTheLaterRests()
         {
@@ -46,14 +59,10 @@ namespace dartOmat.Tests
                     Assert.Equal(new[] { "180", "T20", "T20", "T20", "321" },
                         new[] { "labelScore", "linkLabelScore1", "linkLabelScore2", "linkLabelScore3", "labelLeft" }.Select(l => Shown(entries[0], l)));
 
-                    LinkLabel second = (LinkLabel)entries[0].Controls.Find("linkLabelScore2", false)[0];
-                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(second, new object[] { new LinkLabelLinkClickedEventArgs(second.Links[0]) });
-                    Drive.Board(frame).SetValue("20");
+                    Edit(frame, entries[0], "linkLabelScore2", "20");
 
                     Assert.False(MainController.Go().ChalkerBoardEntryEditModeOn);
-                    Assert.Equal("140", Shown(entries[0], "labelScore"));
-                    Assert.Equal("361", Shown(entries[0], "labelLeft"));
+                    Assert.Equal(new[] { "140", "361" }, ScoreAndRest(entries[0]));
                     Assert.Equal("301", Shown(entries[1], "labelLeft"));
                     PlayerStatistic501 player1 = PlayerController.Go().Player1.PlayerStatistic501;
                     Assert.Equal(301, player1.PointsLeft);
@@ -67,29 +76,30 @@ namespace dartOmat.Tests
         }
 
         [Fact]
-        public void RestBelowZeroZeroesTheVisitAndPassesItsScoreOn()
+        public void EditThatRaisesTheRestCountsALaterBustAgain()
         {
             using (MainFrame frame = new MainFrame())
             {
                 FormChalkerBoard chalkerBoard = OpenLiveBoard(frame);
                 try
                 {
-                    for (int i = 0; i < 2; i++)
-                    {
-                        Drive.Visit(frame, "T20", "T20", "T20");
-                        Drive.Visit(frame, "20", "20", "20");
-                    }
-                    Drive.Visit(frame, "T20", "20", "20");
+                    Drive.Visit(frame, "T20", "T20", "T20");
+                    Drive.Visit(frame, "20", "20", "20");
+                    Drive.Visit(frame, "T20", "T20", "T20");
+                    Drive.Visit(frame, "20", "20", "20");
+                    // 177 on a rest of 141: bust, the visit scores 0.
+                    Drive.Visit(frame, "T20", "T20", "T19");
                     UserControlChalkerBoardEntry[] entries = Entries(chalkerBoard, 0);
-                    Assert.Equal("41", Shown(entries[2], "labelLeft"));
+                    Assert.Equal(new[] { "0", "141" }, ScoreAndRest(entries[2]));
 
-                    chalkerBoard.RecalculateRest(entries[0], -200);
+                    Edit(frame, entries[0], "linkLabelScore2", "20");
 
-                    Assert.Equal(new[] { "0", "321" }, new[] { Shown(entries[1], "labelScore"), Shown(entries[1], "labelLeft") });
-                    Assert.Equal(new[] { "100", "221" }, new[] { Shown(entries[2], "labelScore"), Shown(entries[2], "labelLeft") });
+                    Assert.Equal(new[] { "140", "361" }, ScoreAndRest(entries[0]));
+                    Assert.Equal(new[] { "180", "181" }, ScoreAndRest(entries[1]));
+                    Assert.Equal(new[] { "177", "4" }, ScoreAndRest(entries[2]));
                     PlayerStatistic501 player1 = PlayerController.Go().Player1.PlayerStatistic501;
-                    Assert.Equal(0, player1.PlayerScores501.CurrentRound.ListThrownDarts[2].Score);
-                    Assert.Equal(221, player1.PointsLeft);
+                    Assert.Equal(177, player1.PlayerScores501.CurrentRound.ListThrownDarts[3].Score);
+                    Assert.Equal(4, player1.PointsLeft);
                 }
                 finally
                 {

@@ -32,21 +32,13 @@ namespace dartOmat.Tests
                 form.UserControlDartBoard.SetValue(dart);
             }
             // A failing job shows its error in a message box: close it and fail instead of waiting.
-            bool messageShown = false;
-            using (Timer timer = new Timer { Interval = 500 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
-                    {
-                        messageShown = true;
-                        open.Close();
-                    }
-                };
-                timer.Start();
-                form.StartReady();
-            }
-            Assert.False(messageShown);
+            Assert.Empty(Drive.Closing(form.StartReady));
+        }
+
+        private static string LogOf(UserControlPlayer player)
+        {
+            return File.ReadAllText((string)typeof(dartOmat.Core.PlayerLogFile)
+                .GetField("fileName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(player.PlayerLogFile));
         }
 
         private static string Texts(ListViewItem item)
@@ -74,12 +66,44 @@ namespace dartOmat.Tests
                         player.LabelTotalPoints.Text, player.LabelTotalCheckOuts.Text });
             Assert.Equal(firstTime + int.Parse(player.LabelLastTime.Text), int.Parse(player.LabelTotalTime.Text));
             Assert.False(player.ShootingActive());
+            Assert.Contains("Wrong Tip for 100:  20\t\t\t 20\t\t\t D5", LogOf(player));
+        }
 
-            string log = File.ReadAllText((string)typeof(dartOmat.Core.PlayerLogFile)
-                .GetField("fileName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(player.PlayerLogFile));
+        [Fact]
+        public void DoubleClickOnTheNumberDrawsANewNumber()
+        {
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form.TextBoxZahl, new object[] { EventArgs.Empty });
+
+            Assert.InRange(int.Parse(form.TextBoxZahl.Text), 61, 179);
+            Assert.True(form.UserControlPlayer1.ShootingActive());
+        }
+
+        // Mono cannot hand a file to the desktop: it says "Access denied" where the file exists.
+        [Fact]
+        public void PlayerLogLinkOpensTheLogOfTheVisit()
+        {
+            Visit("40", "D20");
+            UserControlPlayer player = form.UserControlPlayer1;
+
+            Assert.Equal(new[] { "Access denied" }, Drive.Closing(() => Drive.ClickLink(player.Controls.Find("linkLabel1", true)[0])));
+            string log = LogOf(player);
             Assert.Contains("Correct Tip for 40:  - \t\t\t - \t\t\tD20", log);
-            Assert.Contains("Wrong Tip for 100:  20\t\t\t 20\t\t\t D5", log);
             Assert.Contains(" - \t\t\t 20\t\t\tD10", log);
+        }
+
+        [Fact]
+        public void ExportToFileWritesTheListedRows()
+        {
+            Visit("40", "D20");
+            DateTime start = DateTime.Now.AddSeconds(-1);
+
+            Drive.Closing(form.ListViewWay.ContextMenuStrip.Items["exportToFileToolStripMenuItem"].PerformClick);
+
+            FileInfo file = new DirectoryInfo(Path.GetTempPath()).GetFiles("*list.txt").Single(f => f.LastWriteTime >= start);
+            string text = File.ReadAllText(file.FullName);
+            file.Delete();
+            Assert.Contains(Environment.NewLine + "Tip\t-\t-\tD20\t" + Environment.NewLine + "40\t-\t20\tD10\t", text);
         }
 
         [Theory]
@@ -98,19 +122,16 @@ namespace dartOmat.Tests
         }
 
         [Theory]
-        [InlineData(false, 160, "T20,T20,D20")]
         [InlineData(false, 150, "T20,T20,D15|T20,T18,D18|T19,T19,D18")]
-        [InlineData(true, 160, "")]
-        [InlineData(true, 61, "-,19,T14|-,16,T15|-,13,T16|-,10,T17|-,7,T18|-,4,T19|-,1,T20|-,25,T12")]
-        public void DownCount_ListsTheRoutes(bool trible, int score, string routes)
+        [InlineData(true, 160, "T20,T20,D20")]
+        [InlineData(true, 61, "-,11,D25|-,25,D18|-,T19,D2|-,T17,D5|-,T15,D8|-,T13,D11|-,T11,D14|-,T9,D17|-,T7,D20|" +
+                              "-,19,T14|-,16,T15|-,13,T16|-,10,T17|-,7,T18|-,4,T19|-,1,T20|-,25,T12")]
+        public void CheckOutListsTheRoutes(bool masterOut, int score, string routes)
         {
-            ListView listView = new ListView();
-            listView.Items.Add(new ListViewItem(new[] { score.ToString(), "-", "-", "-" }));
-            DownCount downCount = trible ? (DownCount)new DownCountTrible(listView) : new DownCountDouble(listView);
+            form.MasterOutToolStripMenuItem.Checked = masterOut;
+            Visit(score.ToString());
 
-            downCount.Run(score);
-
-            Assert.Equal(routes, string.Join("|", listView.Items.Cast<ListViewItem>().Skip(1).Select(Texts)));
+            Assert.Equal(routes, string.Join("|", form.ListViewWay.Items.Cast<ListViewItem>().Skip(1).Select(Texts)));
         }
     }
 }

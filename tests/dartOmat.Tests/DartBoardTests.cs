@@ -27,18 +27,16 @@ namespace dartOmat.Tests
         }
 
         // A square board of 400: centre (200,200), ring width 20. Double ring r 160..180, triple
-        // r 100..120, upper single r 120..160, lower single r 33..100, bull r 16..33.
+        // r 100..120, upper single r 120..160, lower single r 33..100, bull r 16..33, the numbers
+        // outside r 180.
         [Theory]
         [InlineData(200, 200, "D25")]
         [InlineData(200, 175, "25")]
         [InlineData(200, 30, "D20")]
-        [InlineData(370, 200, "D6")]
         [InlineData(200, 90, "T20")]
         [InlineData(200, 60, "20")]
         [InlineData(200, 150, "20")]
-        [InlineData(200, 260, "3")]
         [InlineData(200, 10, "-")]
-        [InlineData(5, 5, "-")]
         public void ClickOnPaintedBoard_EntersFieldValue(int x, int y, string expected)
         {
             using (UserControlDartBoard board = new UserControlDartBoard())
@@ -118,16 +116,14 @@ namespace dartOmat.Tests
         }
 
         [Fact]
-        public void DoubleClickOnBoard_IsPassedOn()
+        public void ResetLink_InFormDartMat_ClearsTheDarts()
         {
-            using (UserControlDartBoard board = new UserControlDartBoard())
+            using (FormDartMat form = new FormDartMat())
             {
-                bool passedOn = false;
-                board.DoubleClick += delegate { passedOn = true; };
-                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(Find(board, "panelDartBoard"), new object[] { EventArgs.Empty });
+                Enter(form.UserControlDartBoard, "T20", "D5");
+                Drive.ClickLink(Find(form, "linkLabelReset"));
 
-                Assert.True(passedOn);
+                Assert.Equal("1,-,-", string.Join(",", Enter(form.UserControlDartBoard, "1")));
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using dartOmat501.Forms;
@@ -79,14 +80,17 @@ namespace dartOmat.Tests
             }
         }
 
+        // Mono cannot hand a file to the desktop: it says "Access denied" where the file exists.
         [Fact]
-        public void WonLegWritesPlayerGamesAndRoundsToTheLog()
+        public void ViewLogOpensTheLogThatAWonLegWrote()
         {
             string log = (string)typeof(PlayerLog501).GetMethod("GetFileName", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             long before = File.Exists(log) ? new FileInfo(log).Length : 0;
             using (MainFrame frame = new MainFrame())
             {
                 PlayLeg(frame);
+                Control viewLog = frame.UserControlGameBoard.Controls.Find("linkLabelLog", true)[0];
+                Assert.Contains("Access denied", Drive.Closing(() => Drive.Click(viewLog)).Single());
             }
             string text;
             using (FileStream stream = File.OpenRead(log))
@@ -104,18 +108,16 @@ namespace dartOmat.Tests
             Assert.Contains("Player:Player 2" + nl + "-\t2\t\t" + nl, text);
         }
 
-        [Theory]
-        [InlineData("Tom", "Player_Tom")]
-        [InlineData("Eva", "Player_Max")]
-        public void PlayerRowGoesToTheSheetOfAKnownNameElseToTheFirstPlayerSheet(string name, string expectedSheet)
+        [Fact]
+        public void AtStartAFullTempFolderIsDeletedWhenTheUserSaysYes()
         {
-            string workbook = WorkbookIn(Excel.Workbook.HEADER + "\n[Player_Max]\n[Player_Tom]\n");
-            ExcelExport501 export = new ExcelExport501();
-            export.Init();
-            export.AddPlayer(name, "row of " + name, !export.SearchPlayerWorksheet(name));
-            export.Close();
+            string temp = Path.Combine(Path.GetDirectoryName(WorkbookIn(Excel.Workbook.HEADER)), "Temp (Copies)");
+            Directory.CreateDirectory(temp);
+            using (FileStream copy = File.Create(Path.Combine(temp, "Mappe_Statistic2.copy.xls")))
+                copy.SetLength(201000000);
 
-            Assert.Equal("row of " + name, Cell(Sheet(workbook, expectedSheet), 3, 1));
+            Assert.Single(Drive.Closing(() => new MainFrame().Dispose(), "Yes"));
+            Assert.False(Directory.Exists(temp));
         }
     }
 }

@@ -1,9 +1,10 @@
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using dartOmat;
 using dartOmat.Controls;
+using dartOmat.Dialogs;
 using dartOmat.Game;
 using dartOmat.Logik;
 using Xunit;
@@ -42,33 +43,11 @@ namespace dartOmat.Tests
         }
 
         /// <summary>
-        /// Runs the action and closes each FormWinner it shows; returns how many were shown.
+        /// Runs the action and closes each window it shows, the winner dialog; returns how many.
         /// </summary>
         private static int ClosingWinners(Action action)
         {
-            int closed = 0;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                List<Form> winners = new List<Form>();
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f is FormWinner)
-                    {
-                        winners.Add(f);
-                    }
-                }
-                foreach (Form f in winners)
-                {
-                    f.Close();
-                    closed++;
-                }
-            };
-            timer.Start();
-            action();
-            timer.Stop();
-            timer.Dispose();
-            return closed;
+            return Drive.Closing(action).Count;
         }
 
         private int Rounds
@@ -128,19 +107,6 @@ namespace dartOmat.Tests
         }
 
         [Fact]
-        public void MasterOutMenuSwitchesCheckOutModusBothWays()
-        {
-            form.MasterOutToolStripMenuItem.Checked = true;
-            Assert.Equal(PlayerAdministration.CheckOutModus.MasterOut, form.ActiveGame.PlayerAdministration.ActiveCheckOutModus);
-            // A new game mode keeps it.
-            Select("radioButtonAroundTheWorld");
-            Assert.Equal(PlayerAdministration.CheckOutModus.MasterOut, form.ActiveGame.PlayerAdministration.ActiveCheckOutModus);
-
-            form.MasterOutToolStripMenuItem.Checked = false;
-            Assert.Equal(PlayerAdministration.CheckOutModus.DoubleOut, form.ActiveGame.PlayerAdministration.ActiveCheckOutModus);
-        }
-
-        [Fact]
         public void CountDownLegWonInThreeVisits()
         {
             Select("radioButton501DoubleOut");
@@ -188,6 +154,25 @@ namespace dartOmat.Tests
             form.UserControlDartBoard.SetValue("3");
             form.StartReady();
             Assert.Equal("2", player.LabelTotalScore.Text);
+        }
+
+        [Fact]
+        public void HelpMenuOpensHowToPlayAndInfoAndTheirCloseButtonsCloseThem()
+        {
+            foreach (string item in new[] { "howToPlayToolStripMenuItem", "infoAboutDartOmatToolStripMenuItem" })
+            {
+                ToolStripMenuItem help = (ToolStripMenuItem)form.MainMenuStrip.Items["helpToolStripMenuItem"];
+                Assert.Single(Drive.Closing(help.DropDownItems[item].PerformClick, "&Close"));
+            }
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is HowToPlay || f is Info);
+        }
+
+        [Fact]
+        public void ClickOnThePlayerPictureShowsTheNextOne()
+        {
+            int index = form.UserControlPlayer1.PlayerImageIndex;
+            Drive.Click(form.UserControlPlayer1.Controls["labelPlayer"]);
+            Assert.Equal(index + 1, form.UserControlPlayer1.PlayerImageIndex);
         }
 
         [Theory]

@@ -1,87 +1,104 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using dartOmat501.Controls;
 using dartOmat501.Forms;
 using dartOmat501.Logic;
 using Xunit;
 
 namespace dartOmat.Tests
 {
-    public class MainFrameTests
+    /// <summary>
+    /// dartOmat501: the board and the links of the main frame.
+    /// </summary>
+    public class MainFrameTests : IDisposable
     {
-        static string Shown(MainFrame frame, string name)
+        readonly MainFrame frame = new MainFrame();
+
+        public void Dispose()
         {
-            return frame.UserControlMainBoard.Controls.Find(name, true)[0].Text;
+            BaseSettings.Go().HitTestMode = false;
+            frame.Dispose();
+        }
+
+        Control Find(string name)
+        {
+            return frame.UserControlGameBoard.Controls.Find(name, true)[0];
+        }
+
+        Control Panel
+        {
+            get { return Drive.Board(frame).Controls["panelDartBoard"]; }
         }
 
         [Fact]
-        public void VisitOnTheBoardCountsAfterReadyAndShowsTheRest()
+        public void DoubleClickOnTheBoardConfirmsAVisitOfFewerThanThreeDarts()
         {
-            using (MainFrame frame = new MainFrame())
-            {
-                Assert.Equal("501", Shown(frame, "labelValue"));
-                Drive.Visit(frame, "T20", "T20", "T19");
+            Drive.Board(frame).SetValue("T20");
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Panel, new object[] { EventArgs.Empty });
 
-                Assert.Equal(324, PlayerController.Go().Player1.PlayerStatistic501.PointsLeft);
-                // Player 2 is up: the boxes are empty and his rest is shown.
-                Assert.Equal(new[] { "-", "-", "-" }, frame.UserControlMainBoard.GetDartsScores());
-                Drive.Visit(frame, "20", "1", "5");
-                Assert.Equal("324", Shown(frame, "labelValue"));
-            }
-        }
-
-        [Theory]
-        [InlineData(new[] { "T20", "5", "D16" }, new[] { "T20", "5", "D16" })]
-        [InlineData(new[] { "D20" }, new[] { "D20", "-", "-" })]
-        public void GetDartsScoresKeepsTheOrderThrown(string[] darts, string[] expected)
-        {
-            using (MainFrame frame = new MainFrame())
-            {
-                foreach (string dart in darts)
-                    Drive.Board(frame).SetValue(dart);
-                string[] shown = frame.UserControlMainBoard.GetDartsScores();
-                // The third dart starts the display's ready timer, which outlives the frame.
-                frame.UserControlMainBoard.Reset();
-                Assert.Equal(expected, shown);
-            }
+            Assert.Equal(441, PlayerController.Go().Player1.PlayerStatistic501.PointsLeft);
+            Assert.Same(PlayerController.Go().Player2, PlayerController.Go().ActivePlayer);
         }
 
         [Fact]
-        public void NumberGoesToTheChalkerBoardWhileAnEntryIsEdited()
+        public void HitTestModeShowsTheHitsOfThePlayerUp()
         {
-            using (MainFrame frame = new MainFrame())
+            Drive.Setting(frame, "hitTestModeToolStripMenuItem").Checked = true;
+            Control panel = Panel;
+            Point hit = new Point(panel.Width / 2, panel.Height / 2);
+            Func<bool> hitShown = delegate
             {
-                string received = null;
-                frame.ChalkerBoard.ValueChangedEvent += value => received = value;
-                MainController.Go().ChalkerBoardEntryEditModeOn = true;
-                try
+                using (Bitmap bitmap = new Bitmap(panel.Width, panel.Height))
                 {
-                    Drive.Board(frame).SetValue("D10");
+                    panel.DrawToBitmap(bitmap, new Rectangle(Point.Empty, panel.Size));
+                    return bitmap.GetPixel(hit.X, hit.Y).ToArgb() == Color.Blue.ToArgb();
                 }
-                finally
-                {
-                    MainController.Go().ChalkerBoardEntryEditModeOn = false;
-                }
-                Assert.Equal("D10", received);
-                Assert.Equal(new[] { "-", "-", "-" }, frame.UserControlMainBoard.GetDartsScores());
-            }
+            };
+            Assert.False(hitShown());
+
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, hit.X, hit.Y, 0) });
+            Assert.True(hitShown());
+
+            frame.UserControlMainBoard.Ready();
+            Assert.False(hitShown());
         }
 
         [Fact]
-        public void MasterOutItemSetsBaseSettingsAndTheGameText()
+        public void ChalkerBoardModeLinkShrinksTheFrameAndOpensTheBoard()
         {
-            using (MainFrame frame = new MainFrame())
-            {
-                ToolStripMenuItem settings = (ToolStripMenuItem)frame.MainMenuStrip.Items["settingsToolStripMenuItem"];
-                try
-                {
-                    settings.DropDownItems["masterOutToolStripMenuItem"].PerformClick();
-                    Assert.False(BaseSettings.Go().MasterOut);
-                    Assert.Equal("501 Double-Out", frame.UserControlGameBoard.Controls.Find("radioButton501", true)[0].Text);
-                }
-                finally
-                {
-                    BaseSettings.Go().MasterOut = true;
-                }
-            }
+            frame.Show();
+            frame.Size = new Size(1200, 900);
+
+            Drive.Click(Find("linkLabelChalkerBoardMode"));
+            Application.OpenForms.OfType<FormChalkerBoard>().Single().Close();
+
+            Assert.Equal(frame.MinimumSize, frame.Size);
+        }
+
+        [Fact]
+        public void ResetLinkStartsANewMatch()
+        {
+            Drive.Visit(frame, "T20", "T20", "T20");
+            Drive.Visit(frame, "20", "20", "20");
+
+            Drive.Click(Find("linkLabelReset"));
+
+            Assert.Equal(new[] { 501, 501 }, new[] { PlayerController.Go().Player1, PlayerController.Go().Player2 }.Select(p => p.PlayerStatistic501.PointsLeft));
+            Assert.Empty(PlayerController.Go().Player1.PlayerStatistic501.PlayerScores501.CurrentRound.ListThrownDarts);
+            Assert.Same(PlayerController.Go().Player1, PlayerController.Go().ActivePlayer);
+            Assert.Equal("1", Find("labelRound").Text);
+        }
+
+        // Mono cannot hand a file to the desktop: it says "Access denied" where the file exists.
+        [Fact]
+        public void HelpLinkFindsItsPage()
+        {
+            Assert.Contains("Access denied", Drive.Closing(() => Drive.Click(Find("linkLabelHelp"))).Single());
         }
     }
 }

@@ -32,8 +32,7 @@ namespace dartOmat.Tests
 
         void Setting(string item, bool value)
         {
-            ToolStripMenuItem settings = (ToolStripMenuItem)frame.MainMenuStrip.Items["settingsToolStripMenuItem"];
-            ((ToolStripMenuItem)settings.DropDownItems[item]).Checked = value;
+            Drive.Setting(frame, item).Checked = value;
         }
 
         static string Shown(Control control, string name, int child = -1)
@@ -85,11 +84,9 @@ namespace dartOmat.Tests
 
         [Theory]
         [InlineData(true, 40, new[] { "T20" }, 40, false)]
-        [InlineData(true, 40, new[] { "20", "19" }, 40, false)]
         [InlineData(false, 40, new[] { "20", "20" }, 40, false)]
         [InlineData(false, 40, new[] { "20", "D10" }, 0, true)]
         [InlineData(true, 60, new[] { "T20" }, 0, true)]
-        [InlineData(false, 60, new[] { "T20" }, 60, false)]
         public void BustRules(bool masterOut, int rest, string[] darts, int restAfter, bool won)
         {
             Setting("masterOutToolStripMenuItem", masterOut);

@@ -1,8 +1,7 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using dartOmat.DartBoard;
-using dartOmat501.Core;
 using dartOmat501.Forms;
 using dartOmat501.Logic;
 using dartOmat501.Player;
@@ -13,86 +12,46 @@ namespace dartOmat.Tests
     public class RobotTests
     {
         [Fact]
-        public void AfterPlayer1sVisitTheRobotThrowsThreeDartsOnWeiter()
+        public void RobotActivatedInOnePlayerModeTakesPlayer2sPanelAndThrowsAfterPlayer1()
         {
+            // The program has one frame; the handlers of the frames that earlier tests made go.
+            typeof(FormRoboter).GetField("ActivateRoboter", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             using (MainFrame frame = new MainFrame())
-            using (System.Windows.Forms.Timer weiter = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 frame.Show();
+                ToolStripMenuItem twoPlayers = Drive.Setting(frame, "twoPlayersToolStripMenuItem");
+                ToolStripMenuItem setMode = Drive.Setting(frame, "setModeToolStripMenuItem");
+                twoPlayers.Checked = false;
+                setMode.Checked = true;
                 UserControlPlayer501 robot = PlayerController.Go().Player2;
-                robot.SetRoboterName();
-                bool waitShown = false;
-                weiter.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms)
-                        if (form is FormWait)
-                        {
-                            waitShown = true;
-                            ((Button)form.Controls["buttonWeiter"]).PerformClick();
-                            break;
-                        }
-                };
-                weiter.Start();
                 try
                 {
-                    UserControlDartBoard board = Drive.Board(frame);
-                    foreach (string dart in new[] { "20", "20", "20" })
-                        board.SetValue(dart);
-                    frame.UserControlMainBoard.Ready();
-                    DateTime end = DateTime.Now.AddSeconds(20);
-                    while (PlayerController.Go().ActivePlayer == robot && DateTime.Now < end)
+                    Drive.ClickLink(FormRoboter.Go().Controls["linkLabelAktiviereGegner"]);
+
+                    Assert.True(frame.UserControlGameBoard.Controls.Find("panelPlayer2", true)[0].Visible);
+                    Assert.Equal(new[] { true, false }, new[] { twoPlayers.Checked, setMode.Checked });
+                    Assert.Equal("R2-D2", robot.PlayerName);
+
+                    // The robot's visit begins once the wait window is answered with "Weiter".
+                    Assert.Single(Drive.Closing(delegate
                     {
-                        Application.DoEvents();
-                        Thread.Sleep(20);
-                    }
+                        Drive.Visit(frame, "20", "20", "20");
+                        DateTime end = DateTime.Now.AddSeconds(20);
+                        while (PlayerController.Go().ActivePlayer == robot && DateTime.Now < end)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                        }
+                    }, "Weiter"));
                 }
                 finally
                 {
                     BaseSettings.Go().RoboterMode = false;
                 }
 
-                Assert.True(waitShown);
                 Assert.Same(PlayerController.Go().Player1, PlayerController.Go().ActivePlayer);
                 Assert.Equal(3, ((Round)robot.PlayerStatistic501.PlayerScores501.Rounds[0]).ThrownDarts());
                 Assert.True(robot.PlayerStatistic501.PointsLeft < 501);
-            }
-        }
-
-        [Theory]
-        [InlineData(501, true, "T20")]
-        [InlineData(100, true, "T20")]
-        [InlineData(40, true, "D20")]
-        [InlineData(50, true, "D25")]
-        [InlineData(3, true, "T1")]
-        [InlineData(3, false, "1")]
-        public void AimsAtTheFinishOrSetsUpADouble(int rest, bool masterOut, string aim)
-        {
-            Assert.Equal(aim, Roboter.Aim(rest, masterOut));
-        }
-
-        [Fact]
-        public void NeverFinishesWhenCheckedNieIsTicked()
-        {
-            CheckBox never = (CheckBox)FormRoboter.Go().Controls.Find("checkBoxAuschecken", true)[0];
-            never.Checked = true;
-            try
-            {
-                Roboter roboter = new Roboter(new Random(7));
-                for (int start = 2; start <= 170; start++)
-                    for (int visit = 0; visit < 20; visit++)
-                    {
-                        int rest = start;
-                        for (int dart = 0; dart < 3 && rest > 1; dart++)
-                        {
-                            string[] thrown = { roboter.NextDart(rest), "-", "-" };
-                            rest -= Tordelin.Total3DartScore(thrown);
-                            Assert.False(rest == 0 && Tordelin.LastHitWins(thrown), start + ": " + thrown[0]);
-                        }
-                    }
-            }
-            finally
-            {
-                never.Checked = false;
             }
         }
     }

@@ -30,15 +30,10 @@ namespace dartOmat.DartBoard
         /// The strip with the three dart boxes and the Reset/Ready links above the board. dartOmat501
         /// turns it off; its main board shows the darts itself.
         /// </summary>
-        private bool showEntryFields = true;
         public bool ShowEntryFields
         {
-            get { return showEntryFields; }
-            set
-            {
-                showEntryFields = value;
-                panelEntryFields.Visible = value;
-            }
+            get { return panelEntryFields.Visible; }
+            set { panelEntryFields.Visible = value; }
         }
 
         private int activeTextBox;

@@ -15,7 +15,7 @@ namespace dartOmat501.Controls
     /// </summary>
     internal partial class FormChalkerBoard : Form
     {
-        private const int ColumnWidth = 215;
+        private const int COLUMN_WIDTH = 215;
 
         private ChalkerBoard chalkerBoard;
         private bool savedBoard;
@@ -73,8 +73,8 @@ namespace dartOmat501.Controls
             column.WrapContents = false;
             column.AutoScroll = true;
             column.Tag = new ChalkerBoardControls(playerStatistic501);
-            column.Location = new Point(Controls.Count * ColumnWidth, 0);
-            column.Size = new Size(ColumnWidth, ClientSize.Height);
+            column.Location = new Point(Controls.Count * COLUMN_WIDTH, 0);
+            column.Size = new Size(COLUMN_WIDTH, ClientSize.Height);
             column.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
 
             Label labelName = new Label();
@@ -85,7 +85,7 @@ namespace dartOmat501.Controls
             column.Controls.Add(labelName);
 
             Controls.Add(column);
-            ClientSize = new Size(Controls.Count * ColumnWidth, ClientSize.Height);
+            ClientSize = new Size(Controls.Count * COLUMN_WIDTH, ClientSize.Height);
             return column;
         }
 

@@ -109,7 +109,7 @@ namespace dartOmat501.Controls
             this.labelLeft.Font = new System.Drawing.Font("Microsoft Sans Serif", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelLeft.Location = new System.Drawing.Point(84, 2);
             this.labelLeft.Name = "labelLeft";
-            this.labelLeft.Size = new System.Drawing.Size(71, 29);
+            this.labelLeft.Size = new System.Drawing.Size(71, 33);
             this.labelLeft.TabIndex = 2;
             this.labelLeft.Text = "000";
             this.labelLeft.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

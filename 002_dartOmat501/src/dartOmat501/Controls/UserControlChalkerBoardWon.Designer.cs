@@ -39,7 +39,7 @@ namespace dartOmat501.Controls
             this.labelStern.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelStern.Location = new System.Drawing.Point(1, 1);
             this.labelStern.Name = "labelStern";
-            this.labelStern.Size = new System.Drawing.Size(21, 14);
+            this.labelStern.Size = new System.Drawing.Size(21, 15);
             this.labelStern.TabIndex = 0;
             this.labelStern.Text = "X";
             this.labelStern.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -49,9 +49,9 @@ namespace dartOmat501.Controls
             // 
             this.labelLeaseDarts.BackColor = System.Drawing.Color.White;
             this.labelLeaseDarts.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.labelLeaseDarts.Location = new System.Drawing.Point(1, 14);
+            this.labelLeaseDarts.Location = new System.Drawing.Point(1, 15);
             this.labelLeaseDarts.Name = "labelLeaseDarts";
-            this.labelLeaseDarts.Size = new System.Drawing.Size(21, 14);
+            this.labelLeaseDarts.Size = new System.Drawing.Size(21, 15);
             this.labelLeaseDarts.TabIndex = 1;
             this.labelLeaseDarts.Text = "99";
             this.labelLeaseDarts.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -65,7 +65,7 @@ namespace dartOmat501.Controls
             this.Controls.Add(this.labelLeaseDarts);
             this.Controls.Add(this.labelStern);
             this.Name = "UserControlChalkerBoardWon";
-            this.Size = new System.Drawing.Size(23, 28);
+            this.Size = new System.Drawing.Size(23, 31);
             this.ResumeLayout(false);
 
         }

@@ -35,8 +35,6 @@ namespace dartOmat501.Forms
             this.setModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.displayFieldNumbersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.hitTestModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.userControlMainBoard = new dartOmat501.Controls.UserControlMainBoard();
             this.userControlGameBoard = new dartOmat501.Controls.UserControlGameBoard();
             this.menuStripMain.SuspendLayout();
@@ -58,9 +56,7 @@ namespace dartOmat501.Forms
             this.twoPlayersToolStripMenuItem,
             this.setModeToolStripMenuItem,
             this.displayFieldNumbersToolStripMenuItem,
-            this.hitTestModeToolStripMenuItem,
-            this.toolStripSeparator1,
-            this.closeToolStripMenuItem});
+            this.hitTestModeToolStripMenuItem});
             this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
             this.settingsToolStripMenuItem.Size = new System.Drawing.Size(61, 20);
             this.settingsToolStripMenuItem.Text = "&Settings";
@@ -109,18 +105,6 @@ namespace dartOmat501.Forms
             this.hitTestModeToolStripMenuItem.Text = "&Hit-Test Mode";
             this.hitTestModeToolStripMenuItem.CheckedChanged += new System.EventHandler(this.hitTestModeToolStripMenuItem_CheckedChanged);
             // 
-            // toolStripSeparator1
-            // 
-            this.toolStripSeparator1.Name = "toolStripSeparator1";
-            this.toolStripSeparator1.Size = new System.Drawing.Size(194, 6);
-            // 
-            // closeToolStripMenuItem
-            // 
-            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Size = new System.Drawing.Size(197, 22);
-            this.closeToolStripMenuItem.Text = "&Close";
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
-            // 
             // userControlMainBoard
             // 
             this.userControlMainBoard.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -166,8 +150,6 @@ namespace dartOmat501.Forms
         private System.Windows.Forms.ToolStripMenuItem setModeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem displayFieldNumbersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem hitTestModeToolStripMenuItem;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private dartOmat501.Controls.UserControlMainBoard userControlMainBoard;
         private dartOmat501.Controls.UserControlGameBoard userControlGameBoard;
     }

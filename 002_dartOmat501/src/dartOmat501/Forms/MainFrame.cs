@@ -22,6 +22,8 @@ namespace dartOmat501.Forms
             this.userControlGameBoard.SetGameText();
             this.userControlGameBoard.GameSettingsInit();
             ExcelExport.ClearTemp();
+            // Runs after the game board's handler, which sets two players and ends set mode.
+            FormRoboter.ActivateRoboter += new EventHandler(FormRoboter_ActivateRoboter);
         }
 
         public ChalkerBoard ChalkerBoard
@@ -50,11 +52,17 @@ namespace dartOmat501.Forms
 
         #region Settings
 
+        // The menu follows the robot's settings; checking Two Players brings up the second panel.
+        private void FormRoboter_ActivateRoboter(object sender, EventArgs e)
+        {
+            twoPlayersToolStripMenuItem.Checked = BaseSettings.Go().TwoPlayer;
+            setModeToolStripMenuItem.Checked = BaseSettings.Go().SetMode;
+        }
+
         private void masterOutToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
         {
             BaseSettings.Go().MasterOut = masterOutToolStripMenuItem.Checked;
             this.userControlGameBoard.SetGameText();
-            this.userControlMainBoard.DartBoardPanelInvalidate();
         }
 
         private void twoPlayersToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
@@ -65,7 +73,6 @@ namespace dartOmat501.Forms
                 MainController.Go().ActiveGame = new Game501DC();
                 PlayerLog501.ClearLogs();
                 PlayerController.Go().Resize();
-                this.userControlMainBoard.DartBoardPanelInvalidate();
             }
             catch (Exception ex) { Notification.Error(ex.ToString()); }
         }
@@ -73,7 +80,6 @@ namespace dartOmat501.Forms
         private void setModeToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
         {
             BaseSettings.Go().SetMode = setModeToolStripMenuItem.Checked;
-            this.userControlMainBoard.DartBoardPanelInvalidate();
         }
 
         private void displayFieldNumbersToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
@@ -86,11 +92,6 @@ namespace dartOmat501.Forms
         {
             BaseSettings.Go().HitTestMode = hitTestModeToolStripMenuItem.Checked;
             this.userControlMainBoard.DartBoardPanelInvalidate();
-        }
-
-        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            this.Close();
         }
 
         #endregion

@@ -48,10 +48,6 @@ namespace dartOmat501.Player
                 {
                     System.Diagnostics.Process.Start(ExcelFileName);
                 }
-                else
-                {
-                    Notification.Info("'" + ExcelFileName + "' ist noch nicht vorhanden.");
-                }
             }
             catch (Exception ex)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.Windows.Forms;
 using dartOmat.Core;
 using dartOmat.DartBoard;
@@ -19,15 +20,13 @@ namespace dartOmat501.Player
 		static readonly double[] checkHit = { 0.5, 0.3, 0.15 };
 		// Pause vor jedem Dart nach ThrowSpeed: 0 = schnell, 1 = mittel, 2 = langsam
 		static readonly int[] throwPause = { 600, 1200, 2000 };
-		// Die Segmente im Uhrzeigersinn, für die Nachbarfelder
-		static readonly int[] segments = { 20, 1, 18, 4, 13, 6, 10, 15, 2, 17, 3, 19, 7, 16, 8, 11, 14, 9, 12, 5 };
 
 		Random random;
 		Timer timerThrow = new Timer();
 		int darts;
 		int rest;
 
-		public Roboter(Random random)
+		private Roboter(Random random)
 		{
 			this.random = random;
 			timerThrow.Tick += new EventHandler(timerThrow_Tick);
@@ -58,7 +57,7 @@ namespace dartOmat501.Player
 
 		private static bool IsRoboterTurn()
 		{
-			return BaseSettings.Go().RoboterMode && PlayerController.Go().ActivePlayer.PlayerName == UserControlPlayer501.RoboterName;
+			return BaseSettings.Go().RoboterMode && PlayerController.Go().ActivePlayer.PlayerName == UserControlPlayer501.ROBOTER_NAME;
 		}
 
 		private void timerThrow_Tick(object sender, EventArgs e)
@@ -108,7 +107,7 @@ namespace dartOmat501.Player
 
 		// Wohin gezielt wird: erst das Finish, dann ein Doppel (D20 zuerst) stellen, sonst T20
 
-		public static string Aim(int rest, bool masterOut)
+		private static string Aim(int rest, bool masterOut)
 		{
 			if (rest == 50)
 				return "D25";
@@ -145,19 +144,23 @@ namespace dartOmat501.Player
 			return Neighbour(aim);
 		}
 
-		// Einfach statt Triple oder Doppel, das Nachbarsegment oder neben das Board ("0")
+		// Einfach statt Triple oder Doppel, das Nachbarsegment oder neben das Board ("0").
+		// Die Segmente im Uhrzeigersinn stehen in der Tabelle des gemalten Boards (Position -> Zahl).
 
 		private string Neighbour(string aim)
 		{
+			ListDictionary segments = DartBoardFields.positionAllocationList;
 			if (aim == "D25")
 				return "25";
 			if (aim == "25")
-				return segments[random.Next(segments.Length)].ToString();
+				return segments[random.Next(segments.Count)].ToString();
 
 			int number = int.Parse(aim.TrimStart('T', 'D'));
-			int i = Array.IndexOf(segments, number);
-			string left = segments[(i + segments.Length - 1) % segments.Length].ToString();
-			string right = segments[(i + 1) % segments.Length].ToString();
+			int i = 0;
+			while ((int)segments[i] != number)
+				i++;
+			string left = segments[(i + segments.Count - 1) % segments.Count].ToString();
+			string right = segments[(i + 1) % segments.Count].ToString();
 
 			string[] neighbours;
 			if (aim.StartsWith("T"))

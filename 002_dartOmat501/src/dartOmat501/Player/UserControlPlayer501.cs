@@ -7,7 +7,7 @@ namespace dartOmat501.Player
 {
 	internal partial class UserControlPlayer501 : UserControlPlayer
 	{
-		internal const string RoboterName = "R2-D2";
+		internal const string ROBOTER_NAME = "R2-D2";
 
 		public UserControlPlayer501()
 		{
@@ -158,13 +158,13 @@ namespace dartOmat501.Player
 
 		public void SetRoboterName()
 		{
-			textBoxName.Text = RoboterName;
+			textBoxName.Text = ROBOTER_NAME;
 			BaseSettings.Go().RoboterMode = true;
 		}
 
 		public void CheckRoboterName()
 		{
-			if (textBoxName.Text == RoboterName)
+			if (textBoxName.Text == ROBOTER_NAME)
 			{
 				textBoxName.Text = DefaultName();
 			}
