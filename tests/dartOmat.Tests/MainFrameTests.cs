@@ -47,6 +47,7 @@ namespace dartOmat.Tests
         [Fact]
         public void HitTestModeShowsTheHitsOfThePlayerUp()
         {
+            frame.Show();
             Drive.Setting(frame, "hitTestModeToolStripMenuItem").Checked = true;
             Control panel = Panel;
             Point hit = new Point(panel.Width / 2, panel.Height / 2);
