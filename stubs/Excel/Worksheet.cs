@@ -15,7 +15,7 @@ namespace Excel
             Cells = new Range(this, 0, 0);
         }
 
-        public string Name { get; private set; }
+        public string Name { get; }
 
         /// <summary>
         /// All cells of the sheet; index it with [row, column] for one cell.
