@@ -73,13 +73,13 @@ namespace dartOmat501.Controls
             // 
             // linkLabelScore1
             // 
-            this.linkLabelScore1.Location = new System.Drawing.Point(-3, 18);
+            this.linkLabelScore1.Location = new System.Drawing.Point(0, 18);
             this.linkLabelScore1.Name = "linkLabelScore1";
             this.linkLabelScore1.Size = new System.Drawing.Size(33, 13);
             this.linkLabelScore1.TabIndex = 1;
             this.linkLabelScore1.TabStop = true;
             this.linkLabelScore1.Text = "D25";
-            this.linkLabelScore1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.linkLabelScore1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.linkLabelScore1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelScore3_LinkClicked);
             // 
             // linkLabelScore2
@@ -90,7 +90,7 @@ namespace dartOmat501.Controls
             this.linkLabelScore2.TabIndex = 1;
             this.linkLabelScore2.TabStop = true;
             this.linkLabelScore2.Text = "D25";
-            this.linkLabelScore2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.linkLabelScore2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.linkLabelScore2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelScore3_LinkClicked);
             // 
             // linkLabelScore3
@@ -101,7 +101,7 @@ namespace dartOmat501.Controls
             this.linkLabelScore3.TabIndex = 1;
             this.linkLabelScore3.TabStop = true;
             this.linkLabelScore3.Text = "D25";
-            this.linkLabelScore3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.linkLabelScore3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.linkLabelScore3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelScore3_LinkClicked);
             // 
             // labelLeft
