@@ -106,6 +106,15 @@ namespace dartOmat.Tests
             Assert.Contains(Environment.NewLine + "Tip\t-\t-\tD20\t" + Environment.NewLine + "40\t-\t20\tD10\t", text);
         }
 
+        [Fact]
+        public void WithoutTheTipRowAScoreWithNoRouteListsNothing()
+        {
+            form.CheckOutTipToolStripMenuItem.Checked = false;
+            Visit("169");
+
+            Assert.Empty(form.ListViewWay.Items);
+        }
+
         [Theory]
         [InlineData("169", false, "", true)]          // no finish, no darts
         [InlineData("100", false, "", false)]         // finishes listed, no darts

@@ -22,15 +22,17 @@ namespace dartOmat.Core
 
         public PlayerLogFile()
         {
-            // GetTempFileName creates an empty file; the logs use it only as a unique name prefix.
+            // GetTempFileName creates an empty file; the logs use it only as a unique name prefix,
+            // so it is deleted again and Open() finds no file before the first write.
             this.fileName = Path.GetTempFileName();
             this.fileNamePlayerShootingCheckOut = this.fileName + "co.dartOmat.player.log.txt";
             this.fileNamePlayerStatistic = this.fileName + "dc.dartOmat.player.log.txt";
+            File.Delete(this.fileName);
         }
 
         /// <summary>
-        /// The finalizer deletes both logs at garbage collection; the base temp file itself is left
-        /// in place. Failures are only printed, since a finalizer must not throw.
+        /// The finalizer deletes both logs at garbage collection. Failures are only printed, since a
+        /// finalizer must not throw.
         /// </summary>
         ~PlayerLogFile()
         {
@@ -85,7 +87,7 @@ namespace dartOmat.Core
         {
             try
             {
-                string tmp = Path.GetTempFileName() + "list.txt";
+                string tmp = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + "list.txt");
                 string winPlayer = null;
 
                 using (TextWriter tw = new StreamWriter(tmp, true))
@@ -196,11 +198,12 @@ namespace dartOmat.Core
         }
 
         /// <summary>
-        /// Pads a cell to width 3, so "5" becomes "  5"; a lone dash becomes " - ".
+        /// Pads a cell to width 3, so "5" becomes "  5"; a lone dash, or a row that is not listed,
+        /// becomes " - ".
         /// </summary>
         private static string FormatText(int item, int subItem, PlayerShootingCheckOut playerShooting)
         {
-            string txt = playerShooting.ListViewCheckOutItems[item].SubItems[subItem].Text;
+            string txt = item < playerShooting.ListViewCheckOutItems.Count ? playerShooting.ListViewCheckOutItems[item].SubItems[subItem].Text : "-";
             if (txt.Trim().Equals("-"))
             {
                 return " - ";
@@ -233,8 +236,7 @@ namespace dartOmat.Core
         }
 
         /// <summary>
-        /// Opens whichever log was written last; before any write the empty base temp file is
-        /// opened.
+        /// Opens whichever log was written last; before any write there is none to open.
         /// </summary>
         public void Open()
         {

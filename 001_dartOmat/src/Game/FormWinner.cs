@@ -142,8 +142,10 @@ namespace dartOmat.Game
                 errorProviderHint.SetIconPadding(labelHint, 0); // position padding
                 // If the index is out of range or the conversion fails, the previous icon stays
                 // and the exception only reaches the console.
-                Bitmap bitmap = new Bitmap(imageListMain.Images[iconId]);
-                errorProviderHint.Icon = Icon.FromHandle(bitmap.GetHicon());
+                using (Bitmap bitmap = new Bitmap(imageListMain.Images[iconId]))
+                {
+                    errorProviderHint.Icon = Icon.FromHandle(bitmap.GetHicon());
+                }
             }
             catch (Exception ex)
             {

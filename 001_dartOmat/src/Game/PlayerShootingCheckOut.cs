@@ -96,7 +96,7 @@ namespace dartOmat.Game
         /// </summary>
         public static bool IsCorrectTip(ListView.ListViewItemCollection listViewCheckOutItems)
         {
-            return listViewCheckOutItems[0].BackColor != Color.Tomato;
+            return listViewCheckOutItems.Count > 0 && listViewCheckOutItems[0].BackColor != Color.Tomato;
         }
     }
 }

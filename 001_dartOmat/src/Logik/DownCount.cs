@@ -106,22 +106,24 @@ namespace dartOmat.Logik
 		{
 			erzeugeTip();
 			bool goOn = DownCountSingle();
-			// The triple pass runs whether or not a preferred single-dart finish was found; only
-			// the two-dart and three-dart passes depend on goOn.
-			DownCountTrible(goOn);
+			// The triple pass runs whether or not a preferred single-dart finish was found. The
+			// three-dart passes run only while goOn still holds after it, and the triple-triple
+			// pass only while the triple-single pass found no finish.
+			goOn = DownCountTrible(goOn);
 			if (goOn)
 			{
 				if (goOn)
 				{
 					goOn = DownCountTribbleSingle();
-					// The result of the triple-single pass is overwritten, so only the single pass
-					// decides whether the triple-triple pass runs.
-					goOn = DownCountTribbleTribble();
+					if (goOn)
+					{
+						goOn = DownCountTribbleTribble();
+					}
 				}
 			}
 			// Row 0 turns light blue as well when the suggestion did not end on a preferred double
-			// but another listed row did. An empty list makes Items[0] throw.
-			if (this.listViewDownCount.Items[0].BackColor == Color.LightGreen && ! this.bestOutSetted)
+			// but another listed row did.
+			if (this.listViewDownCount.Items.Count > 0 && this.listViewDownCount.Items[0].BackColor == Color.LightGreen && ! this.bestOutSetted)
 			{
 				this.listViewDownCount.Items[0].BackColor = Color.LightBlue;
 			}
