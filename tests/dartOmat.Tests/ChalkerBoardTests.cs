@@ -109,6 +109,36 @@ namespace dartOmat.Tests
         }
 
         [Fact]
+        public void EditThatLowersTheRestBustsALaterVisitAtItsCorrectedStart()
+        {
+            using (MainFrame frame = new MainFrame())
+            {
+                FormChalkerBoard chalkerBoard = OpenLiveBoard(frame);
+                try
+                {
+                    foreach (string[] visit in new[] { new[] { "20", "20", "20" }, new[] { "T20", "T20", "T20" }, new[] { "T20", "T20", "T20" } })
+                    {
+                        Drive.Visit(frame, visit);
+                        Drive.Visit(frame, "20", "20", "20");
+                    }
+                    Drive.Visit(frame, "T19", "1", "1");
+                    UserControlChalkerBoardEntry[] entries = Entries(chalkerBoard, 0);
+                    Assert.Equal(new[] { "59", "22" }, ScoreAndRest(entries[3]));
+
+                    // 40 more in the first visit leaves 41 before the last, which the 59 busts.
+                    Edit(frame, entries[0], "linkLabelScore1", "T20");
+
+                    Assert.Equal(new[] { "41", "0", "41" }, new[] { Shown(entries[2], "labelLeft"), Shown(entries[3], "labelScore"), Shown(entries[3], "labelLeft") });
+                    Assert.Equal(41, PlayerController.Go().Player1.PlayerStatistic501.PointsLeft);
+                }
+                finally
+                {
+                    chalkerBoard.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void SavedBoardLoadsIntoAReadOnlyWindow()
         {
             using (MainFrame frame = new MainFrame())

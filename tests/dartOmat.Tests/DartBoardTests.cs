@@ -90,7 +90,8 @@ namespace dartOmat.Tests
         [InlineData(40, false, "20,10,D5", 2)]
         [InlineData(32, false, "D8,D8,D10", 1)]
         [InlineData(57, false, "17,D20", 0)]
-        [InlineData(57, true, "17,D20", 2)]
+        [InlineData(57, true, "17,D20", 1)]
+        [InlineData(40, false, "D20", 0)]
         public void CheckOutFailure_CountsMissesAtFinishableScores(int lastScore, bool masterOut, string darts, int expected)
         {
             using (UserControlDartBoard board = new UserControlDartBoard())

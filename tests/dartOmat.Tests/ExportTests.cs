@@ -80,6 +80,29 @@ namespace dartOmat.Tests
             }
         }
 
+        /// <summary>
+        /// Player 1 throws the nine darts and player 2 six; each count must land on the player's
+        /// own sheet. The wait window stays till its close button is enabled; an error is closed.
+        /// </summary>
+        [Theory]
+        [InlineData("", "", "Player1", "Player2")]          // no names: the players' numbers keep them apart
+        [InlineData("Tom", "Big Tom", "Player_Big Tom", "Player_Tom")] // a name that ends another one
+        public void EachPlayerIsExportedToHisOwnSheet(string name1, string name2, string firstSheet, string secondSheet)
+        {
+            string workbook = WorkbookIn(Excel.Workbook.HEADER + "\n[Games]\n[Rounds]\n[Match]\n[" + firstSheet + "]\n[" + secondSheet + "]\n");
+            using (MainFrame frame = new MainFrame())
+            {
+                PlayerController.Go().Player1.Controls.Find("textBoxName", true)[0].Text = name1;
+                PlayerController.Go().Player2.Controls.Find("textBoxName", true)[0].Text = name2;
+                PlayLeg(frame);
+                Control finishMatch = frame.UserControlGameBoard.Controls.Find("linkLabelNewMatch", true)[0];
+                Drive.Closing(() => Drive.Click(finishMatch), "Schließen");
+
+                Assert.Equal("9", Cell(Sheet(workbook, name1 == "" ? "Player1" : "Player_" + name1), 3, 1));
+                Assert.Equal("6", Cell(Sheet(workbook, name2 == "" ? "Player2" : "Player_" + name2), 3, 1));
+            }
+        }
+
         // Mono cannot hand a file to the desktop: it says "Access denied" where the file exists.
         [Fact]
         public void ViewLogOpensTheLogThatAWonLegWrote()

@@ -49,6 +49,15 @@ namespace dartOmat.Tests
                     BaseSettings.Go().RoboterMode = false;
                 }
 
+                // A close by the user only hides the robot's window; application exit is let through.
+                MethodInfo onFormClosing = typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (CloseReason reason in new[] { CloseReason.ApplicationExitCall, CloseReason.UserClosing })
+                {
+                    FormClosingEventArgs closing = new FormClosingEventArgs(reason, false);
+                    onFormClosing.Invoke(FormRoboter.Go(), new object[] { closing });
+                    Assert.Equal(reason == CloseReason.UserClosing, closing.Cancel);
+                }
+
                 Assert.Same(PlayerController.Go().Player1, PlayerController.Go().ActivePlayer);
                 Assert.Equal(3, ((Round)robot.PlayerStatistic501.PlayerScores501.Rounds[0]).ThrownDarts());
                 Assert.True(robot.PlayerStatistic501.PointsLeft < 501);

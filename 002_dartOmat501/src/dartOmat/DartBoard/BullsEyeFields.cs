@@ -31,7 +31,8 @@ namespace dartOmat.DartBoard {
             pathGreen.AddEllipse(rectangleFGreen);
 
             graphics.FillPath(brushGreen, pathGreen);
-            graphics.DrawPath(new Pen(Color.Black, 2), pathGreen);
+            using Pen pen = new Pen(Color.Black, 2);
+            graphics.DrawPath(pen, pathGreen);
 
             int xRed = (width - widthRedAreal) / 2;
             RectangleF rectangleFRed = new RectangleF(xRed, xRed, widthRedAreal, widthRedAreal);
@@ -39,7 +40,7 @@ namespace dartOmat.DartBoard {
             pathRed.AddEllipse(rectangleFRed);
 
             graphics.FillPath(brushRed, pathRed);
-            graphics.DrawPath(new Pen(Color.Black, 2), pathRed);
+            graphics.DrawPath(pen, pathRed);
 
             // Inner bull is stored under "D" and outer bull under the empty key, so they are
             // looked up as double and single of the bull.

@@ -97,7 +97,9 @@ namespace dartOmat.DartBoard {
 		}
 
 		protected void BorderGraphicPath(GraphicsPath graphicsPath) {
-			graphics.DrawPath(new Pen(Color.Black, 2), graphicsPath);
+			using (Pen pen = new Pen(Color.Black, 2)) {
+				graphics.DrawPath(pen, graphicsPath);
+			}
 		}
 
 		protected void InternalGraphicPath(GraphicsPath graphicsPath, int position) {

@@ -14,6 +14,8 @@ namespace dartOmat.DartBoard
         {
             // Draws the 20 board numbers, one per 18 degree segment, starting at the top (-90
             // degrees) and going clockwise.
+            using Font font = new Font("Arial", 8);
+            using SolidBrush brush = new SolidBrush(Color.Black);
             for (int i = 0; i < 20; i++)
             {
                 string content = positionAllocationList[i].ToString();
@@ -22,11 +24,11 @@ namespace dartOmat.DartBoard
                 RectangleF rect = new RectangleF(
                 contentOffset, contentOffset,
                 contentWidth, contentWidth);
-                GraphicsPath path = new GraphicsPath();
+                using GraphicsPath path = new GraphicsPath();
                 // Angle = numbers position
                 path.AddArc(rect, -90 + 18 * i, ARC_WIDTH);
-                graphics.DrawString(content, new Font("Arial", 8),
-                    new SolidBrush(Color.Black), path.PathPoints[0]);
+                graphics.DrawString(content, font,
+                    brush, path.PathPoints[0]);
             }
         }
     }

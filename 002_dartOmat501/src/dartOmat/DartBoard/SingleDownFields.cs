@@ -23,9 +23,9 @@ namespace dartOmat.DartBoard
 				this.brushOddNumber  = Brushes.White;
 			}
 
-			// Offset is 20 + 3.5 ring widths. Example: width 400 gives 90, size 220. The inner box
-			// is 66 at offset 167.
-			int sizeAndPositionOuterArs  = 20 + Wertungsabstand + (Wertungsabstand + Wertungsabstand +  Wertungsabstand / 2);
+			// Offset is 20 + 4 ring widths, the inner edge of the triple ring. Example: width 400
+			// gives 100, size 200. The inner box is 66 at offset 167.
+			int sizeAndPositionOuterArs  = 20 + Wertungsabstand + (Wertungsabstand + Wertungsabstand +  Wertungsabstand);
 			int sizeOuterArs = this.width - 2 * sizeAndPositionOuterArs;
 
 			int sizeAndPositionInnerArs = (this.width - DoubleTripleWidth) / 2;

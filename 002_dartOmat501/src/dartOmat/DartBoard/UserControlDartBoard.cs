@@ -256,9 +256,9 @@ namespace dartOmat.DartBoard
                             failure++;
                         }
                     }
-                    else
+                    else if (!values[i].Equals("-"))
                     {
-                        // Also reached for "-", which scores 0 but still counts as a miss.
+                        // A "-" is a dart not thrown, so it is no miss.
                         failure++;
                     }
                 }

@@ -277,11 +277,12 @@ namespace dartOmat501.Controls
             }
    
             // A negative rest zeroes the round. Example: rest 10, score 30, correction -20 gives
-            // -10, so the rest becomes 40, the score 0 and the correction passed on 30.
+            // -10, so the rest becomes the corrected start 20, the score 0 and the correction
+            // passed on 10.
             if(iNewEntryRest < 0)
             {
-                iNewEntryRest = (this.initRest + this.initScore);
-                restCorrection = this.initScore;
+                iNewEntryRest = (this.initRest + this.initScore + restCorrection);
+                restCorrection = restCorrection + this.initScore;
                 this.initScore = 0;
                 this.labelScore.Text = 0.ToString();
             }

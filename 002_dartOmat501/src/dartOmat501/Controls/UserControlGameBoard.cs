@@ -56,7 +56,7 @@ namespace dartOmat501.Controls
             // handed its panels to the controller.
             if (PlayerController.Go() != null)
                 PlayerController.Go().Resize();
-            panelGameOn.Left = panelGameOn.Width / 2 - panelGameOn.Width / 2;
+            panelGameOn.Left = this.Width / 2 - panelGameOn.Width / 2;
         }
 
         private void radioButton_CheckedChanged(object sender, EventArgs e)

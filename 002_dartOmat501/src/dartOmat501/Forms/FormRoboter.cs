@@ -137,11 +137,14 @@ namespace dartOmat501.Forms
         }
 
         /// <summary>
-        /// Closing is always cancelled and the window only hidden, so the single instance and its
-        /// settings survive every close, including both double-click handlers.
+        /// A close by the user is cancelled and the window only hidden, so the single instance and
+        /// its settings survive it, including both double-click handlers. Application exit and
+        /// shutdown are let through.
         /// </summary>
         private void FormRoboter_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             Application.DoEvents();
             this.Hide();

@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
@@ -80,7 +83,7 @@ namespace dartOmat501.Logic
                     listPlayerScores501.Add(playerScores501);
                 }
 
-                string fileName = DateTime.Now.ToString("yyyyMMdd(hhmmss)") + tmpText + ".ChalkerBoard";
+                string fileName = DateTime.Now.ToString("yyyyMMdd(HHmmss)") + tmpText + ".ChalkerBoard";
                 Stream writeStream = File.Create(Path.Combine("ChalkerBoard (Save)", fileName));
                 BinaryFormatter write = new BinaryFormatter();
                 write.Serialize(writeStream, listPlayerScores501);
@@ -96,8 +99,9 @@ namespace dartOmat501.Logic
         {
             try
             {
-                Stream stream = File.OpenRead(fileName);
+                using Stream stream = File.OpenRead(fileName);
                 BinaryFormatter read = new BinaryFormatter();
+                read.Binder = new SaveFileBinder();
 
                 ChalkerBoard chalkerBoard = new ChalkerBoard();
 
@@ -119,6 +123,26 @@ namespace dartOmat501.Logic
                 Notification.Error(e.ToString());
             }
             return null;
+        }
+
+        /// <summary>
+        /// Lets through only the types that Save writes, so a save file cannot name any other type.
+        /// </summary>
+        sealed class SaveFileBinder : SerializationBinder
+        {
+            static readonly Type[] savedTypes = { typeof(List<PlayerScores501>), typeof(PlayerScores501), typeof(ArrayList), typeof(Round),
+                typeof(Dictionary<int, TakeUpValues>), typeof(KeyValuePair<int, TakeUpValues>), typeof(TakeUpValues), EqualityComparer<int>.Default.GetType(),
+                typeof(ListDictionary), typeof(ListDictionary).GetNestedType("DictionaryNode", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (Array.IndexOf(savedTypes, type) < 0)
+                {
+                    throw new SerializationException("'" + typeName + "' is no part of a saved chalker board.");
+                }
+                return type;
+            }
         }
 
         #endregion

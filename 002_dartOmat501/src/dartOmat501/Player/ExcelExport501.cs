@@ -77,7 +77,7 @@ namespace dartOmat501.Player
                 // existierende Temp Datei suchen / anlegen
                 do
                 {
-                    excelCopyFileName = PfadCopyTemp + Path.DirectorySeparatorChar + "Mappe_Statistic2." + new FileInfo(Path.GetTempFileName()).Name + new FileInfo(Path.GetRandomFileName()).Name + ".xls";
+                    excelCopyFileName = PfadCopyTemp + Path.DirectorySeparatorChar + "Mappe_Statistic2." + new FileInfo(Path.GetRandomFileName()).Name + new FileInfo(Path.GetRandomFileName()).Name + ".xls";
                 }
                 while (File.Exists(excelCopyFileName));
 
@@ -254,7 +254,7 @@ namespace dartOmat501.Player
             while (workSheetDictionaryEnumerator.MoveNext())
             {
                 Excel.Worksheet objWorkSheet = (Excel.Worksheet)workSheetDictionaryEnumerator.Value;
-                if (objWorkSheet.Name.EndsWith(playerId) || dontCareForPlayerId)
+                if (((string)workSheetDictionaryEnumerator.Key).Equals(playerId) || dontCareForPlayerId)
                 {
                     suitableWorkSheetKey = (string)workSheetDictionaryEnumerator.Key;
                     #region //.. AddData Player .. //
@@ -361,8 +361,10 @@ namespace dartOmat501.Player
                         {
                             objWorkSheet.Cells.Clear();
                         }
-                        catch
+                        catch (Exception e)
                         {
+                            text = "ERROR: Match Daten (" + e.Message + ")";
+                            break;
                         }
                     }
 
@@ -375,8 +377,9 @@ namespace dartOmat501.Player
                         {
                             ((Excel.Range)objWorkSheet.Cells[(1 + i), col]).Value2 = rows[i];
                         }
-                        catch
+                        catch (Exception e)
                         {
+                            text = "ERROR: Match Daten ( '" + rows[0] + "' Spalte " + col + ") (" + e.Message + ")";
                         }
                     }
                     break;
@@ -394,12 +397,12 @@ namespace dartOmat501.Player
             object row = 1;
             object setRoundCol = -1;
 
-            if ((((Excel.Range)workSheet.Cells[1, 1]).Value2 != null && ((Excel.Range)workSheet.Cells[1, 1]).Value2.ToString().EndsWith(playerId)) || (((Excel.Range)workSheet.Cells[1, 1]).Value2 == null && activeColIndex == 1)) //Col 1
+            if ((((Excel.Range)workSheet.Cells[1, 1]).Value2 != null && ((Excel.Range)workSheet.Cells[1, 1]).Value2.ToString().Equals("Player:" + playerId)) || (((Excel.Range)workSheet.Cells[1, 1]).Value2 == null && activeColIndex == 1)) //Col 1
             {
                 setRoundCol = 1;
                 activeColIndex = 10;
             }
-            else if ((((Excel.Range)workSheet.Cells[1, 10]).Value2 != null && ((Excel.Range)workSheet.Cells[1, 10]).Value2.ToString().EndsWith(playerId)) || (((Excel.Range)workSheet.Cells[1, 10]).Value2 == null && activeColIndex == 10)) //Col 10
+            else if ((((Excel.Range)workSheet.Cells[1, 10]).Value2 != null && ((Excel.Range)workSheet.Cells[1, 10]).Value2.ToString().Equals("Player:" + playerId)) || (((Excel.Range)workSheet.Cells[1, 10]).Value2 == null && activeColIndex == 10)) //Col 10
             {
                 setRoundCol = 10;
             }

@@ -16,8 +16,8 @@ namespace dartOmat501.Player {
         private static string fileNameEx2 = null;
 
         /// <summary>
-        /// Keyed by player name; insertion order is relied on, since the export reads the first
-        /// entry as player one and the second as player two.
+        /// Keyed by player name, or without one by the player's number; insertion order is relied
+        /// on, since the export reads the first entry as player one and the second as player two.
         /// </summary>
         private static ListDictionary lastPlayerLogs = new ListDictionary();
         private static ListDictionary lastRoundLogs = new ListDictionary();
@@ -193,18 +193,20 @@ namespace dartOmat501.Player {
         }
 
         public void AddPlayer(PlayerScores501 playerScores501, int playerId) {
+            // The logs below are keyed by the name, or without one by the player's number.
+            string id = string.IsNullOrEmpty(playerScores501.Name) ? playerId.ToString() : playerScores501.Name;
             try {
                 // Opens in append mode, so every call adds a new block to the session log.
                 using (TextWriter tr = new StreamWriter(GetFileName(), true)) {
                     tr.WriteLine("PLAYER " + (string.IsNullOrEmpty(playerScores501.Name) ? playerId.ToString() : playerScores501.Name) + new string('-', 60) + tr.NewLine);
                     tr.WriteLine();
-                    this.AddPlayerExcelLog(playerScores501, tr);
+                    this.AddPlayerExcelLog(playerScores501, id, tr);
                     tr.WriteLine(tr.NewLine + "PLAYER " + (string.IsNullOrEmpty(playerScores501.Name) ? playerId.ToString() : playerScores501.Name) + new string('-', 60) + tr.NewLine);
                     tr.Flush();
                     tr.Close();
                     // Runs after the text block is written, so the sequence dictionaries only
                     // change when writing succeeded.
-                    buildTotalDartSequence(playerScores501);
+                    buildTotalDartSequence(playerScores501, id);
                 }
             }
             catch (Exception exception) {
@@ -289,11 +291,11 @@ namespace dartOmat501.Player {
 
             string line = string.Empty;
 
-            line = this.AddPlayerRoundsExcelLog(player1Scores501.Rounds, string.IsNullOrEmpty(player1Scores501.Name) ? 0.ToString() : player1Scores501.Name) + Environment.NewLine;
+            line = this.AddPlayerRoundsExcelLog(player1Scores501.Rounds, string.IsNullOrEmpty(player1Scores501.Name) ? 1.ToString() : player1Scores501.Name) + Environment.NewLine;
             line += Environment.NewLine;
 
             if (BaseSettings.Go().TwoPlayer) {
-                line += this.AddPlayerRoundsExcelLog(player2Scores501.Rounds, string.IsNullOrEmpty(player2Scores501.Name) ? 0.ToString() : player2Scores501.Name) + Environment.NewLine;
+                line += this.AddPlayerRoundsExcelLog(player2Scores501.Rounds, string.IsNullOrEmpty(player2Scores501.Name) ? 2.ToString() : player2Scores501.Name) + Environment.NewLine;
             }
 
             textWriter.WriteLine(line);
@@ -314,8 +316,7 @@ namespace dartOmat501.Player {
                 line += (round.Won ? "+" : "-") + "\t" + round.TakeUps + "\t" + firstCheckOut + Environment.NewLine;
             }
 
-            // Keyed by the display id; without a name both players share "0" and the second
-            // overwrites the first.
+            // Keyed by the display id: the name, or without one the player's number.
             if (!PlayerLog501.lastRoundLogs.Contains(id))
                 PlayerLog501.lastRoundLogs.Add(id, line);
             else
@@ -355,7 +356,7 @@ namespace dartOmat501.Player {
             return excelFileLog;
         }
 
-        private void AddPlayerExcelLog(PlayerScores501 playerScores501, TextWriter textWriter) {
+        private void AddPlayerExcelLog(PlayerScores501 playerScores501, string id, TextWriter textWriter) {
 
             int[] totalScores = new int[7];
             float totalScoresCount = 0.0f;
@@ -393,11 +394,11 @@ namespace dartOmat501.Player {
             textWriter.WriteLine(line1);
             textWriter.WriteLine(line2);
 
-            // Keyed by name; two players with the same name overwrite each other.
-            if (!lastPlayerLogs.Contains(playerScores501.Name))
-                PlayerLog501.lastPlayerLogs.Add(playerScores501.Name, line2);
+            // Keyed by the id; two players with the same name overwrite each other.
+            if (!lastPlayerLogs.Contains(id))
+                PlayerLog501.lastPlayerLogs.Add(id, line2);
             else
-                PlayerLog501.lastPlayerLogs[playerScores501.Name] = line2;
+                PlayerLog501.lastPlayerLogs[id] = line2;
 
         }
 
@@ -452,7 +453,7 @@ namespace dartOmat501.Player {
             }
         }
 
-        private void buildTotalDartSequence(PlayerScores501 playerScores501) {
+        private void buildTotalDartSequence(PlayerScores501 playerScores501, string id) {
             string dartsPerRounds = "Player:" + playerScores501.Name;
             string dartsPerRoundsPer3 = "Player:" + playerScores501.Name;
             foreach (Round round in playerScores501.Rounds) {
@@ -491,13 +492,13 @@ namespace dartOmat501.Player {
                     dartsPerRounds += "\t" + score;
                 }
             }
-            if (!totalDartSequence.Contains(playerScores501.Name)) {
-                PlayerLog501.totalDartSequence.Add(playerScores501.Name, dartsPerRounds);
-                PlayerLog501.total3DartSequence.Add(playerScores501.Name, dartsPerRoundsPer3);
+            if (!totalDartSequence.Contains(id)) {
+                PlayerLog501.totalDartSequence.Add(id, dartsPerRounds);
+                PlayerLog501.total3DartSequence.Add(id, dartsPerRoundsPer3);
             }
             else {
-                PlayerLog501.totalDartSequence[playerScores501.Name] = dartsPerRounds;
-                PlayerLog501.total3DartSequence[playerScores501.Name] = dartsPerRoundsPer3;
+                PlayerLog501.totalDartSequence[id] = dartsPerRounds;
+                PlayerLog501.total3DartSequence[id] = dartsPerRoundsPer3;
             }
         }
 
