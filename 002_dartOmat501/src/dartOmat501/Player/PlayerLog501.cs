@@ -193,15 +193,15 @@ namespace dartOmat501.Player {
         }
 
         public void AddPlayer(PlayerScores501 playerScores501, int playerId) {
-            // The logs below are keyed by the name, or without one by the player's number.
+            // The name, or without one the player's number, heads the block and keys the logs below.
             string id = string.IsNullOrEmpty(playerScores501.Name) ? playerId.ToString() : playerScores501.Name;
             try {
                 // Opens in append mode, so every call adds a new block to the session log.
                 using (TextWriter tr = new StreamWriter(GetFileName(), true)) {
-                    tr.WriteLine("PLAYER " + (string.IsNullOrEmpty(playerScores501.Name) ? playerId.ToString() : playerScores501.Name) + new string('-', 60) + tr.NewLine);
+                    tr.WriteLine("PLAYER " + id + new string('-', 60) + tr.NewLine);
                     tr.WriteLine();
                     this.AddPlayerExcelLog(playerScores501, id, tr);
-                    tr.WriteLine(tr.NewLine + "PLAYER " + (string.IsNullOrEmpty(playerScores501.Name) ? playerId.ToString() : playerScores501.Name) + new string('-', 60) + tr.NewLine);
+                    tr.WriteLine(tr.NewLine + "PLAYER " + id + new string('-', 60) + tr.NewLine);
                     tr.Flush();
                     tr.Close();
                     // Runs after the text block is written, so the sequence dictionaries only
