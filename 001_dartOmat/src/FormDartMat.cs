@@ -596,8 +596,7 @@ public class FormDartMat : Form
         int halbeBreiteTextboxZahl = textBoxZahl.Width / 2;
         int oben = textBoxZahl.Top - 10;
         int links = textBoxZahl.Left + halbeBreiteTextboxZahl - halbeBreiteFormWinner;
-        Point onScreen = this.PointToScreen(new Point(links, oben));
-        return onScreen;
+        return this.PointToScreen(new Point(links, oben));
     }
 
     private void textBoxZahl_DoubleClick(object sender, EventArgs e)
@@ -723,7 +722,7 @@ public class FormDartMat : Form
                 if (!textBoxZahl.Text.Trim().Trim('-').Equals(string.Empty))
                 {
                     // Parsed only to reject non-numeric text before it reaches ShootingScoreRun.
-                    int anzahlTreffer = int.Parse(textBoxZahl.Text);
+                    int.Parse(textBoxZahl.Text);
                     activeGame.PlayerAdministration.ShootingScoreRun(textBoxZahl.Text);
                 }
             }

@@ -40,7 +40,7 @@ namespace dartOmat.Game
         protected override void InitShootInternal()
         {
             // The administration is passed to itself as the argument.
-            this.playerAdministration.ShootingScoreRun((object)playerAdministration);
+            this.playerAdministration.ShootingScoreRun(playerAdministration);
         }
     }
 }

@@ -496,7 +496,7 @@ namespace dartOmat.Logik
                     {
                         // One success out of the failed tries plus the finishing try. For example,
                         // 3 failed tries gives 1/4 = 25.00%.
-                        subItem.Text += "/" + string.Format("{0:F2}%", ((1F / ((float)checkOutCounter + 1F)) * 100F));
+                        subItem.Text += "/" + string.Format("{0:F2}%", ((1F / (checkOutCounter + 1F)) * 100F));
                     }
                     else
                     {
