@@ -65,7 +65,7 @@ namespace dartOmat.Game
                                         bool hideRating, int displayTime)
         {
             // find corresponding comment patter
-            int scorePatterId = GetScorePatterId2(count, totalPoints, correctTips);
+            int scorePatterId = GetScorePatterId(count, totalPoints, correctTips);
             // With hideRating the text is cleared, but icon 11 still blinks.
             if (hideRating)
             {
@@ -102,7 +102,7 @@ namespace dartOmat.Game
             BeforeShow(totalPoints, correctTips, pointFormDisplayed, count, noWinner, "with {0} correct tips", false, 7000);
         }
 
-        private static int GetScorePatterId2(int count, int totalPoints, int correctTips)
+        private static int GetScorePatterId(int count, int totalPoints, int correctTips)
         {
             int scorePatterId = 0;
             // Integer division happens before the value becomes double, so 95 / 2 gives 47, not

@@ -300,7 +300,7 @@ namespace dartOmat.Logik
             string b = "Best Finish: " + (bestFinishScore == 0 ? "-"  : bestFinishScore.ToString()) + Environment.NewLine;
             string bestRoundText = "Earliest Finish Round: " + (bestRound == 99999 ? "-" : bestRound.ToString()) + Environment.NewLine;
 
-            string trieHaveLessThan30Points = "Earliest Possible Check-Out:";
+            string earliestPossibleCheckOutText = "Earliest Possible Check-Out:";
             foreach (DictionaryEntry entry in firstPossibleCheckOut)
             {
                 // The keys are 1-based leg numbers, while round is 0-based. A key for a leg not
@@ -308,7 +308,7 @@ namespace dartOmat.Logik
                 int offset = (int)entry.Key - 1;
                 float[] possibleRound = (float[])this.round[offset];
                 string isWinner = possibleRound[2] > 0 ? "+" : "-";
-                trieHaveLessThan30Points = trieHaveLessThan30Points + " (" + entry.Key + isWinner + ")" + entry.Value;
+                earliestPossibleCheckOutText = earliestPossibleCheckOutText + " (" + entry.Key + isWinner + ")" + entry.Value;
             }
 
             string end1 = Environment.NewLine + Environment.NewLine;
@@ -323,7 +323,7 @@ namespace dartOmat.Logik
             // For Excel
             forExcel[0] = "Total Darts\t3 Dart Avarage\tCheck-Out Percantage\tTotal Check-Out Tries\tTotal Check-Outs\tTotal Unsuccesfully Check-Outs\t30- In Unsuccesfully Check-Outs\t";
             forExcel[1] = totalThrownDarts + "\t" + sumTotal3DartAverage + "\t" + CheckOutPercantage(totalCheckOutCounter, totalCheckOutTries) + "\t" + totalCheckOutTries + "\t" + totalCheckOutCounter + "\t" + (totalCheckOutTries - totalCheckOutCounter) + "\t" + totalUnderThirtyInCheckOutTrie + "\t";
-            return round_ + b + bestRoundText + trieHaveLessThan30Points + end1 + Dart3Average + checkOutPercantage + totalThrownDartsText;
+            return round_ + b + bestRoundText + earliestPossibleCheckOutText + end1 + Dart3Average + checkOutPercantage + totalThrownDartsText;
 
         }
 
@@ -342,16 +342,16 @@ namespace dartOmat.Logik
 
             foreach (DictionaryEntry entry in darts)
             {
-                int[] test = (int[])entry.Value;
+                int[] hits = (int[])entry.Value;
                 b += (entry.Key.ToString().Length == 1 ? " " : string.Empty) + entry.Key + "\t[";
-                b += Space1(test[0]) + test[0] + " /";
-                b += Space1(test[1]) + test[1] + " /";
-                b += Space1(test[2]) + test[2] + " ";
+                b += Space1(hits[0]) + hits[0] + " /";
+                b += Space1(hits[1]) + hits[1] + " /";
+                b += Space1(hits[2]) + hits[2] + " ";
                 b += "]" + Environment.NewLine;
 
                 // for excel
                 forExcel[0] += entry.Key + "\tD" + entry.Key + "\tT" + entry.Key + "\t";
-                forExcel[1] += test[0] + "\t" + test[1] + "\t" + test[2] + "\t";
+                forExcel[1] += hits[0] + "\t" + hits[1] + "\t" + hits[2] + "\t";
 
             }
 
