@@ -121,7 +121,7 @@ namespace dartOmat.DartBoard {
 			// 279 is 261 + 18, so the inner arc starts where the outer arc ends and runs back by
 			// -ARC_WIDTH. This makes one closed wedge. For position 0 the outer arc covers 261° to
 			// 279° and the inner arc covers 279° back to 261°.
-			int useNextStartField20 = 279 + (18 * position);
+			int useNextStartField20 = 279 + (ARC_WIDTH * position);
 
 			graphicsPath.AddArc(rectangleTopArc, useStartField20, ARC_WIDTH);
 			graphicsPath.AddArc(rectangleBottomArc, useNextStartField20, -ARC_WIDTH);
@@ -134,7 +134,7 @@ namespace dartOmat.DartBoard {
 	internal class TribbleFields : DartBoardScoresFields {
 		public TribbleFields(Graphics graphics, int width, int height)
 			: base(graphics, width, height) {
-			int borderWidth = (int)(this.width / NUMBER_DART_BOARD_FIELDS);
+			int borderWidth = this.width / NUMBER_DART_BOARD_FIELDS;
 			fieldValueIdentifier = "T";
 
 			brushEvenNumber = Brushes.Green;
@@ -146,10 +146,10 @@ namespace dartOmat.DartBoard {
 			// With width 400, borderWidth is 20 and the outer circle starts at 80 with diameter
 			// 240. The inner circle starts at 100 with diameter 200, so the ring is one
 			// borderWidth thick.
-			int topPositionTribble = TOP_POSITION_DART_BOARD + (int)(borderWidth * 3);
-			int useDiameter = (int)(this.width - 2 * topPositionTribble);
-			int bottomPositionTribble = topPositionTribble + (int)(borderWidth);
-			int useNextDiameter = (int)(this.width - 2 * bottomPositionTribble);
+			int topPositionTribble = TOP_POSITION_DART_BOARD + borderWidth * 3;
+			int useDiameter = this.width - 2 * topPositionTribble;
+			int bottomPositionTribble = topPositionTribble + borderWidth;
+			int useNextDiameter = this.width - 2 * bottomPositionTribble;
 			rectangleTopArc = new RectangleF(topPositionTribble, topPositionTribble, useDiameter, useDiameter);
 			rectangleBottomArc = new RectangleF(bottomPositionTribble, bottomPositionTribble, useNextDiameter, useNextDiameter);
 		}

@@ -4,7 +4,7 @@ namespace dartOmat.DartBoard {
 	internal class DoubleFields : DartBoardScoresFields {
 		public DoubleFields(Graphics graphics, int width, int height)
 			: base(graphics, width, height) {
-			int borderWidth = (int)(this.width / NUMBER_DART_BOARD_FIELDS);
+			int borderWidth = this.width / NUMBER_DART_BOARD_FIELDS;
 			fieldValueIdentifier = "D";
 
 			brushEvenNumber = Brushes.Green;
@@ -16,9 +16,9 @@ namespace dartOmat.DartBoard {
 			// The outermost scoring ring. With width 400, borderWidth is 20: the outer circle
 			// starts at 20 with diameter 360, the inner circle at 40 with diameter 320.
 			int topPositionDouble = TOP_POSITION_DART_BOARD;
-			int useDiameter = (int)(this.width - 2 * topPositionDouble);
-			int bottomPositionDouble = topPositionDouble + (int)(borderWidth);
-			int useNextDiameter = (int)(this.width - 2 * bottomPositionDouble);
+			int useDiameter = this.width - 2 * topPositionDouble;
+			int bottomPositionDouble = topPositionDouble + borderWidth;
+			int useNextDiameter = this.width - 2 * bottomPositionDouble;
 			rectangleTopArc = new RectangleF(topPositionDouble, topPositionDouble, useDiameter, useDiameter);
 			rectangleBottomArc = new RectangleF(bottomPositionDouble, bottomPositionDouble, useNextDiameter, useNextDiameter);
 		}

@@ -16,7 +16,7 @@ namespace dartOmat.DartBoard
             // degrees) and going clockwise.
             using Font font = new Font("Arial", 8);
             using SolidBrush brush = new SolidBrush(Color.Black);
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < NUMBER_DART_BOARD_FIELDS; i++)
             {
                 string content = positionAllocationList[i].ToString();
                 int contentOffset = 1;
@@ -26,7 +26,7 @@ namespace dartOmat.DartBoard
                 contentWidth, contentWidth);
                 using GraphicsPath path = new GraphicsPath();
                 // Angle = numbers position
-                path.AddArc(rect, -90 + 18 * i, ARC_WIDTH);
+                path.AddArc(rect, -90 + ARC_WIDTH * i, ARC_WIDTH);
                 graphics.DrawString(content, font,
                     brush, path.PathPoints[0]);
             }

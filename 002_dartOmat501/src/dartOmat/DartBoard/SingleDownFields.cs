@@ -25,7 +25,7 @@ namespace dartOmat.DartBoard
 
 			// Offset is 20 + 4 ring widths, the inner edge of the triple ring. Example: width 400
 			// gives 100, size 200. The inner box is 66 at offset 167.
-			int sizeAndPositionOuterArs  = 20 + Wertungsabstand + (Wertungsabstand + Wertungsabstand +  Wertungsabstand);
+			int sizeAndPositionOuterArs  = TOP_POSITION_DART_BOARD + Wertungsabstand + (Wertungsabstand + Wertungsabstand +  Wertungsabstand);
 			int sizeOuterArs = this.width - 2 * sizeAndPositionOuterArs;
 
 			int sizeAndPositionInnerArs = (this.width - DoubleTripleWidth) / 2;

@@ -26,10 +26,10 @@ namespace dartOmat.DartBoard
 
 			// 20 pixels margin plus one ring width. Example: width 400 gives ring width 20, offset
 			// 40 and size 320.
-			int sizeAndPositionOuterArs  = 20 + Wertungsabstand;
+			int sizeAndPositionOuterArs  = TOP_POSITION_DART_BOARD + Wertungsabstand;
 			int sizeOuterArs = this.width - 2 * sizeAndPositionOuterArs;
 
-			int sizeAndPositionInnerArs  = 20 + 3 * Wertungsabstand;
+			int sizeAndPositionInnerArs  = TOP_POSITION_DART_BOARD + 3 * Wertungsabstand;
 			int sizeInnerArs = (this.width - (2 * sizeAndPositionInnerArs));
 
 			rectangleTopArc = new RectangleF(sizeAndPositionOuterArs, sizeAndPositionOuterArs, sizeOuterArs, sizeOuterArs);

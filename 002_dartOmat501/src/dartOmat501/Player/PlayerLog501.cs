@@ -358,7 +358,7 @@ namespace dartOmat501.Player {
 
         private void AddPlayerExcelLog(PlayerScores501 playerScores501, string id, TextWriter textWriter) {
 
-            int[] totalScores = new int[7];
+            int[] totalScores = new int[Round.SCORE_COUNT];
             float totalScoresCount = 0.0f;
             this.buildTotalSocresList(ref totalScores, ref totalScoresCount, playerScores501);
 
@@ -411,7 +411,7 @@ namespace dartOmat501.Player {
 
         private string totalScoresGeneratedForPrint(int[] totalScores, string delimiter, bool withSpace) {
             string scores = string.Empty;
-            for (int i = 0; i < 7; i++) {
+            for (int i = 0; i < Round.SCORE_COUNT; i++) {
                 scores += (withSpace ? this.Space(totalScores[i]) : string.Empty) + totalScores[i] + delimiter;
             }
             return scores;
@@ -439,10 +439,10 @@ namespace dartOmat501.Player {
 
             // Assumes exactly 14 special-score counters per round, in the order of the
             // Round.SpecialScore names used for the headers.
-            int[] totalScores = new int[14];
+            int[] totalScores = new int[Round.SPECIAL_SCORE_COUNT];
 
             foreach (Round round in playerScores501.Rounds) {
-                for (int i = 0; i < 14; i++) {
+                for (int i = 0; i < Round.SPECIAL_SCORE_COUNT; i++) {
                     totalScores[i] += round.SpecialScores[i];
                 }
             }
@@ -504,7 +504,7 @@ namespace dartOmat501.Player {
 
         private void buildTotalSocresList(ref int[] totalScores, ref float totalScoresCount, PlayerScores501 playerScores501) {
             foreach (Round round in playerScores501.Rounds) {
-                for (int i = 0; i < 7; i++) {
+                for (int i = 0; i < Round.SCORE_COUNT; i++) {
                     // Seven buckets match the headers 30-, 30+, 60+, 100+, 120+, 140+ and 180.
                     totalScores[i] += round.Scores[i];
                     totalScoresCount += round.Scores[i];
