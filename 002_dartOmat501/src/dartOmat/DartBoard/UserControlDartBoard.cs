@@ -341,7 +341,6 @@ namespace dartOmat.DartBoard
 
         private void textBoxFirst_KeyUp(object sender, KeyEventArgs e)
         {
-            TextBox tb = (TextBox)sender;
             // KeyData includes modifiers, so Shift+Tab matches neither case.
             switch (e.KeyData)
             {

@@ -75,7 +75,7 @@ namespace dartOmat501.Controls
             textBoxValues[activeTextBox].Text = number;
             // Advances the field index in the cycle 0, 1, 2, 0. Wrapping back to 0 means the third
             // score was just entered, so the turn is complete.
-            activeTextBox = activeTextBox == 2 ? activeTextBox = 0 : ++activeTextBox;
+            activeTextBox = activeTextBox == 2 ? 0 : ++activeTextBox;
             if(activeTextBox == 0)
             {
                 // The ready timer starts only after the third score. The turn is confirmed two
@@ -91,7 +91,7 @@ namespace dartOmat501.Controls
         {
             this.GenerateTextBoxAccess();
             this.StopReadyTimer();
-            activeTextBox = activeTextBox == 2 ? activeTextBox = 0 : ++activeTextBox;
+            activeTextBox = activeTextBox == 2 ? 0 : ++activeTextBox;
             textBoxValues[activeTextBox].Select();
         }
 

@@ -294,8 +294,7 @@ namespace dartOmat501.Controls
 
         private void CorrectPlayerStatisticList()
         {
-            Logic.TakeUpValues takeupTemp = new Logic.TakeUpValues(this.Values(), this.initRest, this.initScore);
-            ((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501.PlayerScores501.CurrentRound.ListThrownDarts[((int)this.Tag)] = takeupTemp;
+            ((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501.PlayerScores501.CurrentRound.ListThrownDarts[((int)this.Tag)] = new Logic.TakeUpValues(this.Values(), this.initRest, this.initScore);
             // Only the last row in tab order writes the player's totals and the board display.
             if(this.Parent.GetNextControl(this, true) == null)
             {

@@ -457,7 +457,7 @@ namespace dartOmat501.Player
                     int j;
                     for (j = 0; j < cols.Length; j++)
                     {
-                        ((Excel.Range)workSheet.Cells[(int)row, j + 1]).Value2 = cols[j];
+                        ((Excel.Range)workSheet.Cells[row, j + 1]).Value2 = cols[j];
                     }
                     row = (int)row + 1;
                 }
@@ -474,8 +474,7 @@ namespace dartOmat501.Player
 
             while (((Excel.Range)workSheet.Cells[row, col]).Value2 != null)
             {
-                string xx = ((Excel.Range)workSheet.Cells[row, col]).Value2.ToString();
-                Console.WriteLine(xx);
+                Console.WriteLine(((Excel.Range)workSheet.Cells[row, col]).Value2.ToString());
 
                 row = (int)row + 1;
             }
@@ -484,7 +483,7 @@ namespace dartOmat501.Player
             int j;
             for (j = 0; j < cols.Length; j++)
             {
-                ((Excel.Range)workSheet.Cells[(int)row, j + 1]).Value2 = cols[j];
+                ((Excel.Range)workSheet.Cells[row, j + 1]).Value2 = cols[j];
             }
 
             #endregion
