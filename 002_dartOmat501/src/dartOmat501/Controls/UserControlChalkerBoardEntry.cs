@@ -265,7 +265,7 @@ namespace dartOmat501.Controls
             // 10 > 1, so the row scores 50, leaves 10 and passes on 20 - 50 = -30.
             if(this.initScore == 0 && restCorrection > 1)
             {
-                int iOldThrowScore = Core.Tordelin.Total3DartScore(this.Values());
+                int iOldThrowScore = Core.ScoreConverter.Total3DartScore(this.Values());
                 int iTempRest = (iNewEntryRest - iOldThrowScore);
                 if(iTempRest > 1)
                 {
@@ -316,7 +316,7 @@ namespace dartOmat501.Controls
                 if(this.activeEditControl != null)
                 {
                     this.activeEditControl.Text = newValue;
-                    int iNewThrowScore = Core.Tordelin.Total3DartScore(this.Values());
+                    int iNewThrowScore = Core.ScoreConverter.Total3DartScore(this.Values());
                     // Example: score 60, new darts total 45, correction +15, rest 100 becomes 115.
                     int iScoreCorrection = (this.initScore-iNewThrowScore);
                     int iNewEntryRest = (this.initRest+iScoreCorrection);

@@ -46,13 +46,13 @@ namespace dartOmat501.Player
 		public override void ThrowReady()
 		{		
 			string[] scores = Logic.MainController.Go().DartBoard.GetDartsScores();
-			int throwScore = Core.Tordelin.Total3DartScore(scores);
+			int throwScore = Core.ScoreConverter.Total3DartScore(scores);
 
 			// Landing exactly on zero only counts if LastHitWins accepts the last dart; otherwise
 			// the throw scores nothing and the board is cleared.
 			if (pointsLeft - throwScore == 0)
 			{
-				if (!Core.Tordelin.LastHitWins(Logic.MainController.Go().DartBoard.GetDartsScores()))
+				if (!Core.ScoreConverter.LastHitWins(Logic.MainController.Go().DartBoard.GetDartsScores()))
 				{
 					throwScore = 0;
 					Logic.MainController.Go().DartBoard.Reset();

@@ -84,7 +84,7 @@ namespace dartOmat501.Player
 				string dart = NextDart(rest);
 				((UserControlDartBoard)MainController.Go().DartBoard.Controls.Find("userControlDartBoard", true)[0]).SetValue(dart);
 				darts++;
-				rest -= Core.Tordelin.Total3DartScore(new string[] { dart, "-", "-" });
+				rest -= Core.ScoreConverter.Total3DartScore(new string[] { dart, "-", "-" });
 
 				// Nach dem dritten Dart beendet der Ready-Timer der Anzeige die Aufnahme.
 				if (darts == 3)
@@ -136,7 +136,7 @@ namespace dartOmat501.Player
 			FormRoboter settings = FormRoboter.Go();
 			string aim = Aim(rest, BaseSettings.Go().MasterOut);
 			// Das Ziel macht den Rest immer genau aus, wenn es ein Finish ist.
-			bool finishing = Core.Tordelin.Total3DartScore(new string[] { aim, "-", "-" }) == rest;
+			bool finishing = Core.ScoreConverter.Total3DartScore(new string[] { aim, "-", "-" }) == rest;
 			double chance = finishing ? (settings.CanCheck() ? checkHit[settings.CheckAbility()] : 0) : scoringHit[settings.PlayingAbility()];
 
 			if (random.NextDouble() < chance)

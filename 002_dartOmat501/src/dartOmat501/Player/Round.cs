@@ -230,7 +230,7 @@ namespace dartOmat501.Player
             {
                 this.won = true;
                 this.finishScore = score;
-                this.leftDarts = Tordelin.NotThrownDarts(dartsScores);
+                this.leftDarts = ScoreConverter.NotThrownDarts(dartsScores);
             }
             // The key is the visit number. Adding a visit with the same number again throws.
             this.listThrownDarts.Add(this.takeUps, new TakeUpValues(dartsScoresFromBoard, this.roundRest, score));

@@ -4,7 +4,7 @@ using dartOmat501.Logic;
 
 namespace dartOmat501.Core 
 {
-	class Tordelin
+	class ScoreConverter
 	{
 		//-------------//------------------------------------------------------------------------------------------------
 		public static string NumberFrom(int value) {
@@ -15,9 +15,9 @@ namespace dartOmat501.Core
 		{
 			int[] dartsScores = new int[3];
 
-			dartsScores[0] = Tordelin.ConvertScoreFrom( values[0] );
-			dartsScores[1] = Tordelin.ConvertScoreFrom( values[1] );
-			dartsScores[2] = Tordelin.ConvertScoreFrom( values[2] );
+			dartsScores[0] = ScoreConverter.ConvertScoreFrom( values[0] );
+			dartsScores[1] = ScoreConverter.ConvertScoreFrom( values[1] );
+			dartsScores[2] = ScoreConverter.ConvertScoreFrom( values[2] );
 
 			return(dartsScores);
 		}
@@ -25,7 +25,7 @@ namespace dartOmat501.Core
 /////////////////////////////////////////////////////////////////////////////////////////////////
 		public static bool LastHitWins(string[] values) 
 		{
-			string retVal = Tordelin.LastDartScore(values);
+			string retVal = ScoreConverter.LastDartScore(values);
 
 			// Checks the last dart actually thrown. A finish counts on a double, and under master
 			// out also on a triple.
@@ -68,7 +68,7 @@ namespace dartOmat501.Core
 /////////////////////////////////////////////////////////////////////////////////////////////////
 		public static int Total3DartScore(string[] values) 
 		{
-			return Tordelin.ConvertScoreFrom( values[0] ) + Tordelin.ConvertScoreFrom( values[1] ) + Tordelin.ConvertScoreFrom( values[2] );
+			return ScoreConverter.ConvertScoreFrom( values[0] ) + ScoreConverter.ConvertScoreFrom( values[1] ) + ScoreConverter.ConvertScoreFrom( values[2] );
 		}
 /////////////////////////////////////////////////////////////////////////////////////////////////
 		private static int ConvertScoreFrom(string value)
