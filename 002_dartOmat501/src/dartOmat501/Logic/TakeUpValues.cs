@@ -12,7 +12,7 @@ namespace dartOmat501.Logic
         /// <summary>
         /// Erstellt ein Objekt das nötige werte zur einsicht in den letzten Rundenablauf speichert.
         /// </summary>
-        /// <param name="thrownDarts">Das Tatiliar mit den geworfenen Darts</param>
+        /// <param name="thrownDarts">Das Array mit den geworfenen Darts</param>
         /// <param name="roundRest">Die übrige Punktzahl</param>
         /// <param name="score">Die Gesamt geworfenen Punkte</param>
         public TakeUpValues(string[] thrownDarts, int roundRest, int score)
@@ -33,7 +33,7 @@ namespace dartOmat501.Logic
         // properties
 
         /// <summary>
-        /// Das Tatiliar mit den geworfenen Darts
+        /// Das Array mit den geworfenen Darts
         /// </summary>
         public string[] ThrownDarts 
         {
