@@ -23,10 +23,10 @@ namespace dartOmat501.Controls
 		#endregion
 
 		/// <summary>
-		/// Despite the names, these hold the row's current score and rest and change on every edit.
+		/// The row's current score and rest; they change on every edit.
 		/// </summary>
-		private int initScore;
-		private int initRest;
+		private int score;
+		private int rest;
         [NonSerialized]
         private Control activeEditControl;
 
@@ -146,9 +146,9 @@ namespace dartOmat501.Controls
 
         #region cPublicProperty
 
-        public int InitRest
+        public int Rest
         {
-            get { return initRest; }
+            get { return rest; }
         }
 
         public string[] Values()
@@ -179,8 +179,8 @@ namespace dartOmat501.Controls
             this.linkLabelScore1.Text = takeUpValues.ThrownDarts[0];
             this.linkLabelScore2.Text = takeUpValues.ThrownDarts[1];
             this.linkLabelScore3.Text = takeUpValues.ThrownDarts[2];
-            initScore = takeUpValues.Score;
-            initRest = takeUpValues.RoundRest;
+            score = takeUpValues.Score;
+            rest = takeUpValues.RoundRest;
         }
         #endregion
 
@@ -258,18 +258,18 @@ namespace dartOmat501.Controls
         /// </summary>
         public void RestChanged(ref int restCorrection)
         {
-            int iNewEntryRest = this.initRest + restCorrection;
+            int iNewEntryRest = this.rest + restCorrection;
 
             // A row shown as scoring 0 gets its darts counted again once the rest rises by more
             // than 1. Example: rest 40, darts totalling 50, correction +20 gives 60, and 60 - 50 =
             // 10 > 1, so the row scores 50, leaves 10 and passes on 20 - 50 = -30.
-            if(this.initScore == 0 && restCorrection > 1)
+            if(this.score == 0 && restCorrection > 1)
             {
                 int iOldThrowScore = Core.ScoreConverter.Total3DartScore(this.Values());
                 int iTempRest = (iNewEntryRest - iOldThrowScore);
                 if(iTempRest > 1)
                 {
-                    this.initScore = iOldThrowScore;
+                    this.score = iOldThrowScore;
                     this.labelScore.Text = iOldThrowScore.ToString();
                     iNewEntryRest = iTempRest;
                     restCorrection = restCorrection - iOldThrowScore;
@@ -281,30 +281,30 @@ namespace dartOmat501.Controls
             // passed on 10.
             if(iNewEntryRest < 0)
             {
-                iNewEntryRest = (this.initRest + this.initScore + restCorrection);
-                restCorrection = restCorrection + this.initScore;
-                this.initScore = 0;
+                iNewEntryRest = (this.rest + this.score + restCorrection);
+                restCorrection = restCorrection + this.score;
+                this.score = 0;
                 this.labelScore.Text = 0.ToString();
             }
 
             this.labelLeft.Text = iNewEntryRest.ToString();
-            this.initRest = iNewEntryRest;
+            this.rest = iNewEntryRest;
             CorrectPlayerStatisticList();
         }
 
         private void CorrectPlayerStatisticList()
         {
-            ((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501.PlayerScores501.CurrentRound.ListThrownDarts[((int)this.Tag)] = new Logic.TakeUpValues(this.Values(), this.initRest, this.initScore);
+            ((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501.PlayerScores501.CurrentRound.ListThrownDarts[((int)this.Tag)] = new Logic.TakeUpValues(this.Values(), this.rest, this.score);
             // Only the last row in tab order writes the player's totals and the board display.
             if(this.Parent.GetNextControl(this, true) == null)
             {
-                Player.UserControlPlayer501 playerController = Logic.PlayerController.Go().FindPlayerController(((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501);
-                playerController.WriteScores(this.initScore, this.initRest);
-                if(Logic.PlayerController.Go().ActivePlayer.Equals(playerController))
-                    Logic.MainController.Go().DartBoard.SetValue(this.initRest.ToString());
-                ((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501.PointsLeft = this.initRest;
-                ((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501.PlayerScores501.CurrentRound.RoundRest = this.initRest;
-                playerController.ResetAvarageCalculation();
+                Player.UserControlPlayer501 playerControl = Logic.PlayerController.Go().FindPlayerControl(((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501);
+                playerControl.WriteScores(this.score, this.rest);
+                if(Logic.PlayerController.Go().ActivePlayer.Equals(playerControl))
+                    Logic.MainController.Go().DartBoard.SetValue(this.rest.ToString());
+                ((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501.PointsLeft = this.rest;
+                ((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501.PlayerScores501.CurrentRound.RoundRest = this.rest;
+                playerControl.ResetAvarageCalculation();
             }
         }
 
@@ -318,19 +318,19 @@ namespace dartOmat501.Controls
                     this.activeEditControl.Text = newValue;
                     int iNewThrowScore = Core.ScoreConverter.Total3DartScore(this.Values());
                     // Example: score 60, new darts total 45, correction +15, rest 100 becomes 115.
-                    int iScoreCorrection = (this.initScore-iNewThrowScore);
-                    int iNewEntryRest = (this.initRest+iScoreCorrection);
+                    int iScoreCorrection = (this.score-iNewThrowScore);
+                    int iNewEntryRest = (this.rest+iScoreCorrection);
                     // If the edited darts overshoot the rest, the whole round counts 0 and its old
                     // score goes back onto the rest.
                     if(iNewEntryRest < 0)
                     {
-                        iNewEntryRest = (this.initRest+this.initScore);
+                        iNewEntryRest = (this.rest+this.score);
                         iNewThrowScore = 0;
-                        iScoreCorrection = this.initScore;
+                        iScoreCorrection = this.score;
                     }
-                    ((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501.ChangeCurrentRoundScoreStorageValue(this.initScore, iNewThrowScore);
-                    this.initScore = iNewThrowScore;
-                    this.initRest = iNewEntryRest;
+                    ((Logic.ChalkerBoardControls)this.Parent.Tag).PlayerStatistic501.ChangeCurrentRoundScoreStorageValue(this.score, iNewThrowScore);
+                    this.score = iNewThrowScore;
+                    this.rest = iNewEntryRest;
                     this.labelScore.Text = iNewThrowScore.ToString();
                     this.labelLeft.Text = iNewEntryRest.ToString();
                     CorrectPlayerStatisticList(); 

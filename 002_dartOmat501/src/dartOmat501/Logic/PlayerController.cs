@@ -161,7 +161,7 @@ namespace dartOmat501.Logic
             player2.Bounds = panelPlayer2.ClientRectangle;
         }
 
-        public UserControlPlayer501 FindPlayerController(PlayerStatistic501 playerStatistic501)
+        public UserControlPlayer501 FindPlayerControl(PlayerStatistic501 playerStatistic501)
         {
             foreach (UserControlPlayer userControlPlayer in players)
             {

@@ -96,8 +96,8 @@ namespace dartOmat501.Player
 		{
 			// Sentinels -1 and 99999 mark no qualifying leg and are shown as 0.
 			int bestFinishScore = -1;
+			int leastTakeUps = 99999;
 			int leastDarts = 99999;
-			int leastRounds = 99999;
 			int bestFinishCollection = 0;
 			int bestFinishRoundCollection = 0;
 			int leastDartsCollection = 0;
@@ -115,13 +115,13 @@ namespace dartOmat501.Player
 				{
 					bestFinishScore = round.FinishScore;
 				}
-				if (round.TakeUps > 0 && round.Won && round.TakeUps < leastDarts)
+				if (round.TakeUps > 0 && round.Won && round.TakeUps < leastTakeUps)
 				{
-					leastDarts = round.TakeUps;
+					leastTakeUps = round.TakeUps;
 				}
-				if (round.ThrownDarts() > 0 && round.Won && round.ThrownDarts() < leastRounds)
+				if (round.ThrownDarts() > 0 && round.Won && round.ThrownDarts() < leastDarts)
 				{
-					leastRounds = round.ThrownDarts();
+					leastDarts = round.ThrownDarts();
 				}
 			}
 			
@@ -136,8 +136,8 @@ namespace dartOmat501.Player
 
 			// Control 0 is not written here; 1, 2 and 3 show fewest take-ups, fewest darts and
 			// highest finish.
-			bestFinish.Controls[1].Text = (leastDarts == 99999 ? 0 : leastDarts).ToString();
-			bestFinish.Controls[2].Text = (leastRounds == 99999 ? 0 : leastRounds).ToString();
+			bestFinish.Controls[1].Text = (leastTakeUps == 99999 ? 0 : leastTakeUps).ToString();
+			bestFinish.Controls[2].Text = (leastDarts == 99999 ? 0 : leastDarts).ToString();
 			bestFinish.Controls[3].Text = (bestFinishScore == -1 ? 0 : bestFinishScore).ToString();
 		}
 	}

@@ -13,7 +13,7 @@ namespace dartOmat501.Player {
     /// </summary>
     internal class PlayerLog501 {
 
-        private static string fileNameEx2 = null;
+        private static string logFileName = null;
 
         /// <summary>
         /// Keyed by player name, or without one by the player's number; insertion order is relied
@@ -50,7 +50,7 @@ namespace dartOmat501.Player {
         /// lands in the same log.
         /// </summary>
         private static string GetFileName() {
-            if (fileNameEx2 == null) {
+            if (logFileName == null) {
                 // Fallback path in the temp root, used if building the dated folder or name
                 // throws.
                 string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dartOmat501.log.txt");
@@ -63,9 +63,9 @@ namespace dartOmat501.Player {
                     path = Path.Combine(folder, filename);
                 }
                 catch { }
-                fileNameEx2 = path;
+                logFileName = path;
             }
-            return fileNameEx2;
+            return logFileName;
         }
 
         /// <summary>
@@ -515,17 +515,17 @@ namespace dartOmat501.Player {
         private void buildPlayerTotalScorePercentageExcel(ref string line1, ref string line2, int[] totalScores, float totalScoresCount, ListDictionary totalDarts, PlayerScores501 playerScores501) {
             // Assumes keys "20", "19", "18" and "17" exist in totalDarts; a player who never hit
             // one of them makes the index throw.
-            int[] values = (int[])totalDarts["20"];
-            int[] valuesBull = (int[])totalDarts["19"];
+            int[] values20 = (int[])totalDarts["20"];
+            int[] values19 = (int[])totalDarts["19"];
             int[] values18 = (int[])totalDarts["18"];
             int[] values17 = (int[])totalDarts["17"];
             // Adds the third counter, labelled T in the headers, for 20, 19, 18 and 17.
-            int DoubleTriple = values[2] + valuesBull[2] + values18[2] + values17[2];
+            int highTriples = values20[2] + values19[2] + values18[2] + values17[2];
             // Both divisors must be positive; otherwise the percentage columns, headers included,
             // are left out.
             if (totalScoresCount > 0 && playerScores501.TotalThrownDarts > 0) {
                 line1 += "\t% In -60\t% In +60\t% In +100\t% In 20\t% In T20\tHigh T\t";
-                line2 += "\t" + (totalScores[0] + totalScores[1]) / totalScoresCount * 100 + "\t" + totalScores[2] / totalScoresCount * 100 + "\t" + (totalScores[3] + totalScores[4] + totalScores[5] + totalScores[6]) / totalScoresCount * 100 + "\t" + ((double)values[0]) / playerScores501.TotalThrownDarts * 100d + "\t" + ((double)values[2]) / playerScores501.TotalThrownDarts * 100d + "\t" + DoubleTriple + "\t";
+                line2 += "\t" + (totalScores[0] + totalScores[1]) / totalScoresCount * 100 + "\t" + totalScores[2] / totalScoresCount * 100 + "\t" + (totalScores[3] + totalScores[4] + totalScores[5] + totalScores[6]) / totalScoresCount * 100 + "\t" + ((double)values20[0]) / playerScores501.TotalThrownDarts * 100d + "\t" + ((double)values20[2]) / playerScores501.TotalThrownDarts * 100d + "\t" + highTriples + "\t";
             }
         }
 

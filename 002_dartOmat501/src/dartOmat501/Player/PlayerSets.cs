@@ -44,21 +44,21 @@ namespace dartOmat501.Player
         {
             // Corrected points are first built in a separate map, then written back. Replacing
             // entries while enumerating Keys would break the enumeration.
-            Dictionary<string, List<PointF>> correctedDouBoardEntries = new Dictionary<string, List<PointF>>();
+            Dictionary<string, List<PointF>> correctedDartBoardHits = new Dictionary<string, List<PointF>>();
             List<PointF> points;
             foreach (var vKey in playerDartBoardHits.Keys)
             {
                 points = new List<PointF>();
-                foreach (var union in playerDartBoardHits[vKey])
+                foreach (var hit in playerDartBoardHits[vKey])
                 {
                     // Every stored hit is shifted by the same offset, for every player.
-                    points.Add(new PointF(union.X + xCorrection, union.Y + yCorrection));
+                    points.Add(new PointF(hit.X + xCorrection, hit.Y + yCorrection));
                 }
-                correctedDouBoardEntries.Add(vKey, points);
+                correctedDartBoardHits.Add(vKey, points);
             }
-            foreach (var vKey in correctedDouBoardEntries.Keys)
+            foreach (var vKey in correctedDartBoardHits.Keys)
             {
-                playerDartBoardHits[vKey] = correctedDouBoardEntries[vKey];
+                playerDartBoardHits[vKey] = correctedDartBoardHits[vKey];
             }
         }
 
@@ -101,8 +101,8 @@ namespace dartOmat501.Player
             // Adding an existing player is ignored, so that player's sets are kept.
             if (!players.ContainsKey(playerName))
             {
-                List<PlayerScores501> numbers = new List<PlayerScores501>();
-                players.Add(playerName, numbers);
+                List<PlayerScores501> pSets = new List<PlayerScores501>();
+                players.Add(playerName, pSets);
             }
             
         }
@@ -113,17 +113,17 @@ namespace dartOmat501.Player
         public void AddPlayerScores(PlayerScores501 playerScores501)
         {
             string playerName = playerScores501.Name;
-            List<PlayerScores501> numbers;
+            List<PlayerScores501> pSets;
             if (players.ContainsKey(playerName))
             {
-                numbers = players[playerName];
-                numbers.Add(playerScores501);
+                pSets = players[playerName];
+                pSets.Add(playerScores501);
             }
             else
             {
-                numbers = new List<PlayerScores501>();
-                numbers.Add(playerScores501);
-                players.Add(playerName, numbers);
+                pSets = new List<PlayerScores501>();
+                pSets.Add(playerScores501);
+                players.Add(playerName, pSets);
             }
         }
 
@@ -134,7 +134,7 @@ namespace dartOmat501.Player
             {
                 List<PlayerScores501> pSets = players[playerName];
                 double totalCount = 0;
-                double maxCount = 0;
+                double pointsCount = 0;
 
                 foreach (PlayerScores501 pScore in pSets)
                 {
@@ -143,7 +143,7 @@ namespace dartOmat501.Player
                         totalCount = totalCount + item.ThrownDarts();
                         // Adds what each round scored, taken as 501 minus the round's rest. Summed
                         // over every round of every set for this player.
-                        maxCount = maxCount + (501 - item.RoundRest);
+                        pointsCount = pointsCount + (501 - item.RoundRest);
                     }
                 }
                 if (totalCount > 0)
@@ -151,7 +151,7 @@ namespace dartOmat501.Player
                     // This is points per dart times three, giving points per turn. For example,
                     // 180 points over 9 darts gives 180 / 9 * 3 = 60.00. With no darts thrown, the
                     // preset "0,00" is returned.
-                    avarage = string.Format("{0:F2}", (maxCount / totalCount)*3);
+                    avarage = string.Format("{0:F2}", (pointsCount / totalCount)*3);
                 }
             }
             return avarage;
@@ -159,7 +159,7 @@ namespace dartOmat501.Player
 
         public string PercantageCalculation(string playerName)
         {
-            string avarage = "0,00";
+            string percentage = "0,00";
             if (players.ContainsKey(playerName))
             {
                 List<PlayerScores501> pSets = players[playerName];
@@ -181,10 +181,10 @@ namespace dartOmat501.Player
                     // This is hits divided by all attempts, as a percentage. For example, 1 win
                     // and 3 failures gives 1 / 4 * 100 = 25.00. With no attempts, "0,00" is
                     // returned.
-                    avarage = string.Format("{0:F2}", ((wonCount) / (lostCount + wonCount))*100);
+                    percentage = string.Format("{0:F2}", ((wonCount) / (lostCount + wonCount))*100);
                 }
             }
-            return avarage;
+            return percentage;
         }
     }
 }

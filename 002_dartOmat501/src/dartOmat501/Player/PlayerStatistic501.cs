@@ -15,7 +15,7 @@ namespace dartOmat501.Player
 		}
 
 		public event TakeUpValuesHandler TakeUpValuesEvent;
-		void TakeUpValuesEventM(string[] thrownDarts, int roundRest, int score)
+		void OnTakeUpValuesEvent(string[] thrownDarts, int roundRest, int score)
 		{
 			if (TakeUpValuesEvent != null)
 				TakeUpValuesEvent(this, new Logic.TakeUpValues(thrownDarts, roundRest, score));
@@ -70,7 +70,7 @@ namespace dartOmat501.Player
 			// Record the visit after subtraction so the round stores the new rest; the board is
 			// read again here and may already be cleared by a bust.
 			playerScores501.CurrentRound.AddThrow(throwScore, pointsLeft, Logic.MainController.Go().DartBoard.GetDartsScores(), scores);
-			TakeUpValuesEventM(scores, pointsLeft, throwScore);
+			OnTakeUpValuesEvent(scores, pointsLeft, throwScore);
 		}
 
 		public override void BeginLeg()
@@ -85,7 +85,7 @@ namespace dartOmat501.Player
 			playerScores501.CurrentRound.ChangeScoreStorageValue(oldScore, newScore);
 			// Editing a stored score changes the totals, so the player's control recomputes its
 			// shoot display.
-			dartOmat501.Player.UserControlPlayer501 playerControl = Logic.PlayerController.Go().FindPlayerController(this);
+			dartOmat501.Player.UserControlPlayer501 playerControl = Logic.PlayerController.Go().FindPlayerControl(this);
 			playerControl.ResetShootCalculation();
 		}
 	}

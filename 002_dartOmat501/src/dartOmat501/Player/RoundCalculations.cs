@@ -73,11 +73,11 @@ namespace dartOmat501.Player
         /// <param name="num3">Zahl 3 dritt partiell vollständig in dieser Funktion ein!!!</param>
         public static bool FindIn(string num1, string num2, string num3, string[] dartsScores)
         {
-            string array = ":" + dartsScores[0] + "::" + dartsScores[1] + "::" + dartsScores[2] + ":";
-            array = array.Replace(":" + num1 + ":", string.Empty)
+            string value = ":" + dartsScores[0] + "::" + dartsScores[1] + "::" + dartsScores[2] + ":";
+            value = value.Replace(":" + num1 + ":", string.Empty)
                 .Replace(":" + num2 + ":", string.Empty)
                 .Replace(":" + num3 + ":", string.Empty);
-            return array.Equals(string.Empty);
+            return value.Equals(string.Empty);
         }
     }
 }
